@@ -1,7 +1,4 @@
 using ID_Office_360.src.Database;
-using ID_Office_360.src.Database.Tables;
-using ID_Office_360.src.Logger;
-using ID_Office_360.src.Settings.Database_Elements;
 
 namespace ID_Office_360
 {

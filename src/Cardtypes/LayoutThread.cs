@@ -1,8 +1,5 @@
 using ID_Office_360.src.Configuration;
-using ID_Office_360.src.DataAccess;
 using System.Threading;
-using ID_Office_360.src.DataModel.Models;
-using ID_Office_360.src.ImageClass;
 
 namespace ID_Office_360.src.Cardtypes
 {

@@ -11,7 +11,6 @@ using ID_Office_360.src.Language;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.LayoutEditor;
 using ID_Office_360.src.Colors;
-using ID_Office_360.src.GUI;
 using ID_Office_360.src.Licensing;
 
 namespace ID_Office_360.src.Cardtypes

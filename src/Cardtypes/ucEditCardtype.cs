@@ -559,7 +559,7 @@ namespace ID_Office_360.src.Cardtypes {
                 // With auto-numbering off, the column falls back to cardId.
                 cardT.autoNumCol = cardT.autoNum ? ucDbField.GetText() : RequiredCustomerFields.cardId.ToString();
                 if (frmMainApp.GetSysConfig().useCategory) {
-                    cardT.catId = Settings.Default.CurrentCat;
+                    cardT.catId = Properties.Settings.Default.CurrentCat;
                 }
                 else {
                     cardT.catId = card.catId;
@@ -630,7 +630,7 @@ namespace ID_Office_360.src.Cardtypes {
                 }
                 cardT.autoNumCol = cardT.autoNum ? ucDbField.GetText() : RequiredCustomerFields.cardId.ToString();
                 if (frmMainApp.GetSysConfig().useCategory) {
-                    cardT.catId = Settings.Default.CurrentCat;
+                    cardT.catId = Properties.Settings.Default.CurrentCat;
                 } else {
                     cardT.catId = 0;
                 }
@@ -1329,7 +1329,7 @@ namespace ID_Office_360.src.Cardtypes {
             if (openFileDialog1.ShowDialog() == DialogResult.OK) {
                 importFile = openFileDialog1.FileName;
                 try {
-                    string Letext = File.ReadAllText(importFile, Encoding.UTF8);
+                    string Letext = File.ReadAllText(importFile, System.Text.Encoding.UTF8);
                     layoutFront = Letext;
                     FastReportWrapper.InitDatatable(dBFieldObjects, layoutFront);
                     ShowFrontPreview();
@@ -1355,7 +1355,7 @@ namespace ID_Office_360.src.Cardtypes {
             if (openFileDialog1.ShowDialog() == DialogResult.OK) {
                 importFile = openFileDialog1.FileName;
                 try {
-                    string Letext = File.ReadAllText(importFile, Encoding.UTF8);
+                    string Letext = File.ReadAllText(importFile, System.Text.Encoding.UTF8);
                     layoutBack = Letext;
                     FastReportWrapper.InitDatatable(dBFieldObjects, layoutBack);
                     ShowBackPreview();

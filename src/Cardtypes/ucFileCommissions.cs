@@ -4,7 +4,6 @@ using ID_Office_360.src.Database;
 using ID_Office_360.src.DataStructures;
 using ID_Office_360.src.Encoding;
 using ID_Office_360.src.Language;
-using ID_Office_360.src.LogHandler;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -47,7 +47,7 @@ namespace ID_Office_360.src.Configuration
             HardwareSettings settings = new HardwareSettings();
             try
             {
-                string[] lines = File.ReadAllLines(sHardwareFile, Encoding.UTF8);
+                string[] lines = File.ReadAllLines(sHardwareFile, System.Text.Encoding.UTF8);
 
                 try
                 {

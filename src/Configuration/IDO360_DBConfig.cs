@@ -65,7 +65,7 @@ namespace ID_Office_360.src.Configuration
 
             try
             {
-                text = File.ReadAllText(path, Encoding.UTF8);
+                text = File.ReadAllText(path, System.Text.Encoding.UTF8);
             }
             catch (Exception ex)
             {
@@ -140,7 +140,7 @@ namespace ID_Office_360.src.Configuration
 
             try
             {
-                text = File.ReadAllText(path, Encoding.UTF8);
+                text = File.ReadAllText(path, System.Text.Encoding.UTF8);
             }
             catch(Exception ex)
             {
@@ -386,7 +386,7 @@ namespace ID_Office_360.src.Configuration
                 // A failed write is only logged, and the caller is not told.
                 try
                 {
-                    File.WriteAllText(path, text, Encoding.UTF8);
+                    File.WriteAllText(path, text, System.Text.Encoding.UTF8);
                 }
                 catch (Exception ex)
                 {

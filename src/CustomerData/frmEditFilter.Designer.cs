@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ID_Office_360.src.MainApp;
 using ID_Office_360.src.DataStructures;
 using ID_Office_360.src.Language;
-using ID_Office_360.src.Fields;
 using ID_Office_360.src.Database;
 
 namespace ID_Office_360.src.CustomerData

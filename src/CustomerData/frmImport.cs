@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Bytescout.BarCode;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices.ComTypes;
 using ID_Office_360.src.Licensing;
@@ -262,12 +261,12 @@ namespace ID_Office_360.src.CustomerData
             {
                 if (cbEncoder.GetText().Equals("UTF-8"))
                 {
-                    foundLines = File.ReadAllLines(importFile, Encoding.UTF8).ToList();
+                    foundLines = File.ReadAllLines(importFile, System.Text.Encoding.UTF8).ToList();
                 }
                 else
                 {
                     // "ANSI" is read as Windows code page 1252.
-                    foundLines = File.ReadAllLines(importFile, Encoding.GetEncoding(1252)).ToList();
+                    foundLines = File.ReadAllLines(importFile, System.Text.Encoding.GetEncoding(1252)).ToList();
                 }
                 
             }
@@ -573,11 +572,11 @@ namespace ID_Office_360.src.CustomerData
             {
                 if (cbEncoder.GetText().Equals("UTF-8"))
                 {
-                    foundLines = File.ReadAllLines(lbImportFile.GetText(), Encoding.UTF8).ToList();
+                    foundLines = File.ReadAllLines(lbImportFile.GetText(), System.Text.Encoding.UTF8).ToList();
                 }
                 else
                 {
-                    foundLines = File.ReadAllLines(lbImportFile.GetText(), Encoding.GetEncoding(1252)).ToList();
+                    foundLines = File.ReadAllLines(lbImportFile.GetText(), System.Text.Encoding.GetEncoding(1252)).ToList();
                 }
                 
             }

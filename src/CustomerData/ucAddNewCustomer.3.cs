@@ -7,13 +7,10 @@ using ID_Office_360.src;
 using ID_Office_360.src.CustomElements;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.DataStructures;
-using ID_Office_360.src.Device;
 using ID_Office_360.src.ImgProc;
 using ID_Office_360.src.Language;
 using ID_Office_360.src.LayoutEditor;
 using ID_Office_360.src.Logging;
-using ID_Office_360.src.Printer;
-using ID_Office_360.src.SDK;
 
 namespace ID_Office_360.src.CustomerData
 {    

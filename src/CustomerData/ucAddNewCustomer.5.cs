@@ -11,9 +11,7 @@ using ID_Office_360.src.DataStructures;
 using ID_Office_360.src.Encoding;
 using ID_Office_360.src.Language;
 using ID_Office_360.src.Licensing;
-using ID_Office_360.src.Messages;
 using ID_Office_360.src.Printing;
-using System.Windows.Interop;
 using Svg;
 using ID_Office_360.src.Colors;
 using System.IO;
@@ -203,7 +201,7 @@ namespace ID_Office_360.src.CustomerData
                             encoderName = new HardwareConfig().GetHardwareSettings().encoderName,
                             encoderComPort = new HardwareConfig().GetHardwareSettings().encoderComport
                         }, false);
-                        string lang = Settings.Default.ApplicationLanguage;
+                        string lang = Properties.Settings.Default.ApplicationLanguage;
                         // Only "DE" is mapped to German. Every other application language,
                         // including any other code, falls back to English for the encoder
                         // messages.

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using ID_Office_360.Properties;
 using ID_Office_360.src.Colors;
 using ID_Office_360.src.Configuration;
-using ID_Office_360.src.CustomerData.CustomerImageList;
 using ID_Office_360.src.Database;
-using ID_Office_360.src.Database.LayoutElements;
 using ID_Office_360.src.Language;
 using ID_Office_360.src.Licensing;
 

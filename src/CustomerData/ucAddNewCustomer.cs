@@ -9,21 +9,14 @@ using ID_Office_360.src.Database;
 using ID_Office_360.src.DataStructures;
 using ID_Office_360.src.LayoutEditor;
 using ID_Office_360.src.Logging;
-using ID_Office_360.src.Misc;
 using ID_Office_360.src.Licensing;
-using ID_Office_360.src.UiControl;
-using ID_Office_360.src.LayoutRenderer;
 
 using ID_Office_360.src.Language;
 using System.IO;
-using ID_Office_360.DatabaseManager;
 using System.Security.AccessControl;
-using ID_Office_360.LayoutEditor;
 using ID_Office_360.src.Colors;
 using System.Transactions;
 using System.DirectoryServices.AccountManagement;
-using ID_Office_360.Forms;
-using ID_Office_360.src.CardTypes;
 
 
 namespace ID_Office_360.src.CustomerData

@@ -1,9 +1,7 @@
-using ID_Office_360.DataStructures;
 using ID_Office_360.src;
 using ID_Office_360.src.DataStructures;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.Language;
-using ID_Office_360.src.Language.LocaleKeys;
 using ID_Office_360.src.Logging;
 using System;
 using System.Collections.Generic;

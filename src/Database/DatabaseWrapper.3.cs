@@ -4,14 +4,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using ID_Office_360.src.CardPrinting;
-using ID_Office_360.src.ControlWrapper;
 using ID_Office_360.src.CustomerData;
 using ID_Office_360.src.DataStructures;
 using ID_Office_360.src.Database;
-using ID_Office_360.src.Database.MSSQLServer;
-using ID_Office_360.src.Database.MSSQLServerAccess;
-using ID_Office_360.src.Database.XML;
 
 namespace ID_Office_360.src.Database
 {

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ID_Office_360.src.DataStructures;
-using ID_Office_360.src.ImportExport;
 using ID_Office_360.src.Logging;
-using ID_Office_360.src.Security;
-using ID_Office_360.src.ID;
 using ID_Office_360.src.CustomerData;
 using static ID_Office_360.src.Database.DBBase;
 

@@ -3,8 +3,6 @@ using FastReport.Data;
 using FastReport.Design;
 using FastReport.Export.Image;
 using ID_Office_360.src.Database;
-using ID_Office_360.src.Profile_Management;
-using ID_Office_360.src.Sky;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -102,7 +100,7 @@ namespace ID_Office_360.src.LayoutEditor
             loadedColumns = columns;
             // Starts from the embedded blank layout; the given xml replaces it only when it is
             // non-empty and does not contain the UniC10PrintLayout marker.
-            layoutString = Encoding.UTF8.GetString(Properties.Resources.BlankLayout);
+            layoutString = System.Text.Encoding.UTF8.GetString(Properties.Resources.BlankLayout);
             if (!string.IsNullOrEmpty(xml) && !xml.Contains(uniC10Layout))
             {
                 layoutString = xml;
@@ -147,7 +145,7 @@ namespace ID_Office_360.src.LayoutEditor
                 {
                     try
                     {
-                        layoutString = System.IO.File.ReadAllText(ofd.FileName, Encoding.UTF8);
+                        layoutString = System.IO.File.ReadAllText(ofd.FileName, System.Text.Encoding.UTF8);
                         // Loading into a throwaway Report checks that the file parses before
                         // e.FileName is set; if it fails, the method returns with e.Cancel still
                         // false and no file name set.
@@ -450,7 +448,7 @@ namespace ID_Office_360.src.LayoutEditor
                     // Layouts carrying the UniC10PrintLayout marker print with the embedded blank
                     // layout instead.
                     if (layoutF.Contains(uniC10Layout))
-                        reportFront.LoadFromString(Encoding.UTF8.GetString(Properties.Resources.BlankLayout));
+                        reportFront.LoadFromString(System.Text.Encoding.UTF8.GetString(Properties.Resources.BlankLayout));
                     else
                         reportFront.LoadFromString(layoutF);
                     reportFront.RegisterData(dataTable, "LayoutData");
@@ -506,7 +504,7 @@ namespace ID_Office_360.src.LayoutEditor
 
                     reportBack = new Report();
                     if (layoutB.Contains(uniC10Layout))
-                        reportBack.LoadFromString(Encoding.UTF8.GetString(Properties.Resources.BlankLayout));
+                        reportBack.LoadFromString(System.Text.Encoding.UTF8.GetString(Properties.Resources.BlankLayout));
                     else
                         reportBack.LoadFromString(layoutB);
                     reportBack.RegisterData(dataTable, "LayoutData");

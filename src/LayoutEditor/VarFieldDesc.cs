@@ -1,9 +1,4 @@
-using ID_Office_360.src.Authorizing;
 using ID_Office_360.src.Database;
-using ID_Office_360.src.DateTimeHandler;
-using ID_Office_360.src.IDBuilder;
-using ID_Office_360.src.Profile_Management;
-using ID_Office_360.src.Reader;
 using LicenseLib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs the tests under Mono (under Xvfb where there is no display).
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build tests/ID_Office_360.Tests.csproj -nologo -v q
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+run=(mono "$runner" tests/bin/Debug/net48/ID_Office_360.Tests.dll -parallel none)
+if [ -z "${DISPLAY:-}" ]; then run=(xvfb-run -a "${run[@]}"); fi
+out=$(mktemp)
+status=0
+"${run[@]}" | tee "$out" || status=$?
+# The plain closing line: N passed, N failed
+sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$out" |
+  awk '{ t+=$1; e+=$2; f+=$3; s+=$4 } END { printf "tests: %d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s }'
+rm -f "$out"
+exit $status
