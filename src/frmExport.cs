@@ -219,13 +219,13 @@ namespace ID_Office_360
             prioFields = databaseWrapper.GetPrioColumns();
             if (exportCustomerData)
             {
-                customerColums = databaseWrapper2.GetCustomerColumns(conf.customerTable, isProtDB: false);
+                customerColums = databaseWrapper2.GetCustomerColumns(conf.customerTable, translateProtNames: false);
                 return;
             }
             // Protocol mode: known protocol columns go to fixed positions 0 to 10, and that order
             // must match the value layout of each protocol row (slot i is row index i + 1).
-            List<CustomerField> customerColumns = databaseWrapper.GetCustomerColumns(DB_Tables.IDO360_Protocol.ToString(), isProtDB: true);
-            List<CustomerField> customerColumns2 = databaseWrapper2.GetCustomerColumns(conf.customerTable, isProtDB: false);
+            List<CustomerField> customerColumns = databaseWrapper.GetCustomerColumns(DB_Tables.IDO360_Protocol.ToString(), translateProtNames: true);
+            List<CustomerField> customerColumns2 = databaseWrapper2.GetCustomerColumns(conf.customerTable, translateProtNames: false);
             customerColums = new List<CustomerField>();
             // One null placeholder per protocol column, so the fixed slots can be assigned by
             // index. The protocol table must therefore have at least 11 columns.

@@ -217,7 +217,7 @@ namespace ID_Office_360
             // The serial number is captured before the local record is deleted, and the online
             // release uses only this copy.
             string serialNr = LicenseWrapper.foundLicense.serialNumber;
-            ConfigData confD = ConfigWrapper.GetConfigData(false);
+            IDO360_DBConfig confD = ConfigWrapper.GetConfigData(false);
             DatabaseWrapper dbW = new DatabaseWrapper(confD.systemDBConfig);
             // The local delete is outside the try, so an exception here ends the work before the
             // server is contacted. Online failures are swallowed, so the local deletion stands

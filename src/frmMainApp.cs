@@ -1303,7 +1303,7 @@ namespace ID_Office_360
                 }
             }
 
-            else if (ConfigWrapper.GetConfigData().customerDBConfig.dbType == DatabaseType.Access)
+            else if (ConfigWrapper.GetConfigData().customerDBConfig.dbType == DB_TYPE.ACCESS)
             {
                 DatabaseWrapper db = new DatabaseWrapper(ConfigWrapper.GetConfigData().customerDBConfig);
 

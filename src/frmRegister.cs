@@ -107,7 +107,7 @@ namespace ID_Office_360
             tbMACAddr.SetText(HardwareAnalyzer.RetrieveMACAddress());
             tbMACAddr.SetHint("MAC Addr");
             IDO360_DBConfig cfg = ConfigWrapper.GetConfigData(false);
-            if (cfg.systemDBConfig.dbType == DataBaseType.Access)
+            if (cfg.systemDBConfig.dbType == DB_TYPE.ACCESS)
             {
                 tbSystemServer.SetText("Microsoft Access");
             }

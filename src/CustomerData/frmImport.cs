@@ -519,7 +519,7 @@ namespace ID_Office_360.src.CustomerData
                     return;
                 }
             }
-            else if (ConfigWrapper.GetConfigData(false).customerDBConfig.dbType == EDatabaseType.ACCESS)
+            else if (ConfigWrapper.GetConfigData(false).customerDBConfig.dbType == DB_TYPE.ACCESS)
             {
                 DatabaseWrapper database = new DatabaseWrapper(ConfigWrapper.GetConfigData(false).customerDBConfig);
                 int currCount = database.GetCustomerEntriesCount(frmMainApp.GetSysConfig().customerTable);

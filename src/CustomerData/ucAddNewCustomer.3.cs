@@ -114,7 +114,7 @@ namespace ID_Office_360.src.CustomerData
                         DatabaseWrapper.SetCardtype(cardtypeId, ref cdata, cardtypeName);
 
                         // AutoNumFrom
-                        if (sysConfig.autoNumTrigger == EAutoNumTrigger.none)
+                        if (sysConfig.autoNumTrigger == AutoNumTrigger.INSERT)
                         {
                             // Wenn AutoNum auf Typ-Basis aktiv ist und Nr nicht vorhanden, Nummer vergeben
                             if ((cardType != null && cardType.autoNum))

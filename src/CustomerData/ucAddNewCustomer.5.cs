@@ -354,7 +354,7 @@ namespace ID_Office_360.src.CustomerData
                     return;
                 }
             }
-            else if (ConfigWrapper.GetConfigData(false).customerDBConfig.dbType == DBTypes.ACCESSDB)
+            else if (ConfigWrapper.GetConfigData(false).customerDBConfig.dbType == DB_TYPE.ACCESS)
             {
                 int customerEntriesCount = new DatabaseWrapper(ConfigWrapper.GetConfigData(false).customerDBConfig).GetCustomerEntriesCount(frmMainApp.GetSysConfig().customerTable);
                 // With Access, adding is refused once the table holds 2500 or more entries. For

@@ -586,7 +586,7 @@ namespace ID_Office_360.src.CustomerData
         public void FillFilterElements(DbFilterElement filter, List<IDO360_CardType> cardtypes = null)
         {
             this.cardtypes = cardtypes;
-            ConfigData configData = ConfigWrapper.GetConfigData(false);
+            IDO360_DBConfig configData = ConfigWrapper.GetConfigData(false);
             
             filterElement = filter;
             System.Console.WriteLine(filter.filterType.ToString());

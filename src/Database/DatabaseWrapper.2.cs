@@ -204,7 +204,7 @@ namespace ID_Office_360.src.Database
             }
             catch (Exception ex) { }
             int cardID = card.cardTypeId;
-            string prefix = database.GetDbType() == DB_Type.SQLITE ? "" : "dbo.";
+            string prefix = database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.";
             string query = string.Format("DELETE FROM {0}{1} WHERE {2}={3};", prefix, DB_Tables.IDO360_CardType, DB_ColumnNames.cardTypeId, cardID);
             database.Connect();
             database.ExecuteSQLQuery(query);
@@ -232,7 +232,7 @@ namespace ID_Office_360.src.Database
 
             // Count total cards
             string query = string.Format("SELECT COUNT([{0}]),[{1}] ", RequiredCustomerFields.cardType, RequiredCustomerFields.cardType) +
-                string.Format("FROM {0}[{1}] ", database.GetDbType() == DB_Type.SQLITE ? "" : "dbo.", DB_Tables.IDO360_CustomerTableReference) +
+                string.Format("FROM {0}[{1}] ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.", DB_Tables.IDO360_CustomerTableReference) +
                 string.Format("WHERE ([{0}] IS NOT NULL AND {1}={2}) ", RequiredCustomerFields.cardType, CustomerTableReference.mappingID, config.activeTableID) +
                 string.Format("GROUP BY [{0}];", RequiredCustomerFields.cardType);
 
@@ -257,8 +257,8 @@ namespace ID_Office_360.src.Database
 
             // Count total cards
             string query = $"SELECT COUNT([{cardtypeField.name}]),[{cardtypeField.name}] " +
-                $"FROM {(database.GetDbType() == DB_Type.SQLITE ? "": "[" + GetShemaName() + "].")}[{config.customerTable}] WHERE [{cardtypeField.name}] IS NOT NULL" +
-                GetObsaviaString() + $" GROUP BY [{cardtypeField.name}];";
+                $"FROM {(database.GetDbType() == DB_TYPE.ACCESS ? "": "[" + GetShemaName() + "].")}[{config.customerTable}] WHERE [{cardtypeField.name}] IS NOT NULL" +
+                GetBcomString() + $" GROUP BY [{cardtypeField.name}];";
 
             database.Connect();
             var rows = database.Select(query);
@@ -294,7 +294,7 @@ namespace ID_Office_360.src.Database
         public List<IDO360_CardCategory> GetCategories()
         {
             List<IDO360_CardCategory> cats = new List<IDO360_CardCategory>();
-            string query = string.Format("SELECT {0}, {1}, {2} FROM {3}{4};", Col_CardCategory.id, Col_CardCategory.name, Col_CardCategory.description, database.GetDbType() == DB_Type.SQLITE ? "" : "dbo.", DB_Tables.IDO360_CardCategory);
+            string query = string.Format("SELECT {0}, {1}, {2} FROM {3}{4};", Col_CardCategory.id, Col_CardCategory.name, Col_CardCategory.description, database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.", DB_Tables.IDO360_CardCategory);
             database.Connect();
             var rows = database.Select(query);
             database.Disconnect();
@@ -332,7 +332,7 @@ namespace ID_Office_360.src.Database
         /// <param name="cat"></param>
         public void UpdateCategory(IDO360_CardCategory cat)
         {
-            string prefix = database.GetDbType() == DB_Type.SQLITE ? "" : "dbo.";
+            string prefix = database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.";
             string query = string.Format("UPDATE {0}{1} ", prefix, DB_Tables.IDO360_CardCategory) +
                 "SET " +
                 string.Format("{0}='{1}',", Col_CardCategory.name, EscStr(cat.name)) +
@@ -350,7 +350,7 @@ namespace ID_Office_360.src.Database
         /// <param name="id"></param>
         public void DeleteCategory(int id)
         {
-            string prefix = database.GetDbType() == DB_Type.SQLITE ? "" : "dbo.";
+            string prefix = database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.";
             string query = string.Format("DELETE FROM {0}{1} WHERE {2}={3};", prefix, DB_Tables.IDO360_CardCategory, Col_CardCategory.id, id);
             database.Connect();
             database.ExecuteSQLQuery(query);
@@ -678,7 +678,7 @@ namespace ID_Office_360.src.Database
                 needsToHandleConnection = true;
             }
             primaryKey = pk;
-            string query = $"SELECT [{primaryKey}] FROM {(database.GetDbType() == DB_Type.SQLITE ? "" : "[" + GetShemaName() + "].")}[{customerTable}] WHERE [{column.name}]={valueStr};";
+            string query = $"SELECT [{primaryKey}] FROM {(database.GetDbType() == DB_TYPE.ACCESS ? "" : "[" + GetShemaName() + "].")}[{customerTable}] WHERE [{column.name}]={valueStr};";
             var idCustomer = database.SingleSelect(query);
             if (needsToHandleConnection) database.Disconnect();
             if (idCustomer.Count == 1 && idCustomer[0] != null)
@@ -714,7 +714,7 @@ namespace ID_Office_360.src.Database
                 database.Connect();
                 needsToHandleConnection = true;
             }
-            string query = string.Format("SELECT [{0}] FROM {1}[{2}] ", CustomerTableReference.customerID, database.GetDbType() == DB_Type.SQLITE ? "" : "dbo.", DB_Tables.IDO360_CustomerTableReference) +
+            string query = string.Format("SELECT [{0}] FROM {1}[{2}] ", CustomerTableReference.customerID, database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.", DB_Tables.IDO360_CustomerTableReference) +
                 string.Format("WHERE [{0}]={1} AND {2}={3};", systemColumn.systemFieldName, valueStr, CustomerTableReference.mappingID, frmMainApp.GetSysConfig().activeTableID);
             var idCustomer = database.SingleSelect(query);
             if (needsToHandleConnection) database.Disconnect();

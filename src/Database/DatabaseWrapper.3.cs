@@ -47,7 +47,7 @@ namespace ID_Office_360.src.Database
                 getCustomerEntryListSQL += "[" + entry.name + "],";
             }
             getCustomerEntryListSQL = getCustomerEntryListSQL.Substring(0, getCustomerEntryListSQL.Length - 1);
-            getCustomerEntryListSQL += " FROM " + (database.GetDbType() == E_DBTYPE.ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + frmMainApp.GetSysConfig().customerTable + "] " +
+            getCustomerEntryListSQL += " FROM " + (database.GetDbType() == DB_TYPE.ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + frmMainApp.GetSysConfig().customerTable + "] " +
                                        "WHERE [" + frmMainApp.GetSysConfig().customerPrimaryKey + "] IN (" + IDSListString + ")" + GetBcomString() + ";";
 
             List<List<object>> customerDataList = database.Select(getCustomerEntryListSQL);
@@ -638,7 +638,7 @@ namespace ID_Office_360.src.Database
         {
             bool contains = true;
             string getValuesByIdSql = "SELECT " + (cardtypeColumn) + " FROM " +
-                                        ((database.GetDbType() == E_DBTYPE.ACCESS) ? "" : "[" + GetShemaName() + "].") +
+                                        ((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "[" + GetShemaName() + "].") +
                                          "[" + frmMainApp.GetSysConfig().customerTable + "] " +
                                         string.Format("WHERE [{0}]={1}{2};", frmMainApp.GetSysConfig().customerPrimaryKey, customerId, GetBcomString());
 
@@ -695,7 +695,7 @@ namespace ID_Office_360.src.Database
                 if (item.filterType == DbFilterElementType.CARDTYPE)
                 {
                     cardTypefilter = true;
-                    if (item.condition == DbFilterElementCondition.BEGINS_WITH)
+                    if (item.condition == DbFilterCondition.NULL)
                     {
                         cardtypeIsZero = true;
                     }
@@ -710,7 +710,7 @@ namespace ID_Office_360.src.Database
                         {
                             cardtypeInCustTable = true;
                             cardTypefilter = true;
-                            if (item2.condition == DbFilterElementCondition.BEGINS_WITH)
+                            if (item2.condition == DbFilterCondition.NULL)
                             {
                                 cardtypeIsZero = true;
                             }

@@ -52,7 +52,7 @@ namespace ID_Office_360.src.Database
             if (!string.IsNullOrEmpty(searchStatement))
             {
                 string completeStatement = "SELECT [" + sysConfig.customerTable + "].[" + sysConfig.customerPrimaryKey + "] " +
-                    "FROM " + (database.GetDbType() == DBType.MS_ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + sysConfig.customerTable + "] " +
+                    "FROM " + (database.GetDbType() == DB_TYPE.ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + sysConfig.customerTable + "] " +
                     "WHERE " + searchStatement + GetBcomString() + ";";
 
                 try
@@ -118,7 +118,7 @@ namespace ID_Office_360.src.Database
                     if (elem is SystemField)
                     {
                         SystemField syst = (SystemField)elem;
-                        if (syst.type != DB_DataType.BLOB && (syst.systemField == ESystemField.sys_id || (syst.systemField >= ESystemField.sys_addr1 && syst.systemField <= ESystemField.sys_company) || syst.systemField == ESystemField.sys_emailAddr))
+                        if (syst.type != DB_DataType.BLOB && (syst.systemField == ESystemField.sys_cardId || (syst.systemField >= ESystemField.sys_uid1 && syst.systemField <= ESystemField.sys_uid2) || syst.systemField == ESystemField.sys_emailAddr))
                         {
                             searchStatement += $"[{DB_Tables.IDO360_CustomerTableReference}].[{syst.systemFieldName}] LIKE '%{EscStr(searchData.searchTerm)}%' OR "; 
                         }
@@ -205,7 +205,7 @@ namespace ID_Office_360.src.Database
 
 
             string searchStatement = $"SELECT [{DB_Tables.IDO360_CustomerTableReference}].[{CustomerTableReference.customerID}] " +
-                $"FROM {(database.GetDbType() == DBType.MS_ACCESS ? "" : "dbo.")}[{DB_Tables.IDO360_CustomerTableReference}]";
+                $"FROM {(database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.")}[{DB_Tables.IDO360_CustomerTableReference}]";
 
             string baseConditions = $"([{DB_Tables.IDO360_CustomerTableReference}].[{CustomerTableReference.mappingID}]={sysConfig.activeTableID}) AND (";
             if (baseConditions.EndsWith(" OR "))
@@ -419,7 +419,7 @@ namespace ID_Office_360.src.Database
         {
             List<int> results = new List<int>();
 
-            string statement = "SELECT [" + sysConfig.customerTable + "].[" + sysConfig.customerPrimaryKey + "] FROM " + (database.GetDbType() == DBType.MS_ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + sysConfig.customerTable + "];";
+            string statement = "SELECT [" + sysConfig.customerTable + "].[" + sysConfig.customerPrimaryKey + "] FROM " + (database.GetDbType() == DB_TYPE.ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + sysConfig.customerTable + "];";
             try
             {
                 var entries = database.Select(statement);
@@ -467,7 +467,7 @@ namespace ID_Office_360.src.Database
             List<int> results = new List<int>();
 
             string statement = $"SELECT [{DB_Tables.IDO360_CustomerTableReference}].[{CustomerTableReference.customerID}] " +
-                $"FROM {(database.GetDbType() == DBType.MS_ACCESS ? "" : "dbo.")}[{DB_Tables.IDO360_CustomerTableReference}] " +
+                $"FROM {(database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.")}[{DB_Tables.IDO360_CustomerTableReference}] " +
                 $"WHERE [{DB_Tables.IDO360_CustomerTableReference}].[{CustomerTableReference.mappingID}]={sysConfig.activeTableID};";
             try
             {
@@ -529,7 +529,7 @@ namespace ID_Office_360.src.Database
 
 
             string searchStatement = "SELECT [" + sysConfig.customerTable + "].[" + sysConfig.customerPrimaryKey + "] " +
-                "FROM " + (database.GetDbType() == DBType.MS_ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + sysConfig.customerTable + "]";
+                "FROM " + (database.GetDbType() == DB_TYPE.ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + sysConfig.customerTable + "]";
 
             string baseConditions = "";
             if (!string.IsNullOrEmpty(searchData.searchTerm) && baseConditions.EndsWith(" OR "))
@@ -763,7 +763,7 @@ namespace ID_Office_360.src.Database
             foreach (int id in ids) { idString += $"{id},"; }
             if(!string.IsNullOrEmpty(idString)) { idString = idString.Substring(0, idString.Length - 1); }
 
-            string statement = "DELETE FROM " + (database.GetDbType() == DBType.MS_ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + customerTable + "] where [" + primaryKeyColumn + "] IN (" + idString + ");";
+            string statement = "DELETE FROM " + (database.GetDbType() == DB_TYPE.ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + customerTable + "] where [" + primaryKeyColumn + "] IN (" + idString + ");";
             try
             {
                 database.Connect();
@@ -785,7 +785,7 @@ namespace ID_Office_360.src.Database
         /// <returns>True, if deletion works</returns>
         public bool DeleteCustomerEntry(CCustomerData entry)
         {
-            string statement = "DELETE FROM " + (database.GetDbType() == DBType.MS_ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + entry.customerTable + "] " +
+            string statement = "DELETE FROM " + (database.GetDbType() == DB_TYPE.ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + entry.customerTable + "] " +
                 "where [" + entry.primaryKeyColumn + "]=" + entry.primaryKeyValue + ";";
 
             try
@@ -805,7 +805,7 @@ namespace ID_Office_360.src.Database
         /// <returns>True if it works</returns>
         public bool DeleteCustomerEntry(int id)
         {
-            string statement = "DELETE FROM " + (database.GetDbType() == DBType.MS_ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + frmMainApp.GetSysConfig().customerTable + "] " +
+            string statement = "DELETE FROM " + (database.GetDbType() == DB_TYPE.ACCESS ? "" : "[" + GetShemaName() + "].") + "[" + frmMainApp.GetSysConfig().customerTable + "] " +
                 $"WHERE [{frmMainApp.GetSysConfig().customerPrimaryKey}]={id}{GetBcomString()};";
 
             try

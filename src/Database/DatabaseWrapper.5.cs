@@ -39,7 +39,7 @@ namespace ID_Office_360.src.Database
             cardId = cardIdNumber.ToString(CultureInfo.InvariantCulture);
             string query = "SELECT [" + customerTable + "]." +
                 "[" + cardIdCol + "]" +
-                " FROM " + (database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "[dbo].") +
+                " FROM " + (database.GetDbType() == DB_TYPE.ACCESS ? "" : "[dbo].") +
                 "[" + customerTable + "] " +
                 "WHERE [" + customerTable + "]." +
                 "[" + cardIdCol + "]=" + cardId + " " +
@@ -54,7 +54,7 @@ namespace ID_Office_360.src.Database
                 query = "SELECT [" + customerTable + "]." +
                     "[" + cardIdCol + "],[" + customerTable + "]." +
                     "[" + pkCol + "]" +
-                    " FROM " + (database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "[dbo].") +
+                    " FROM " + (database.GetDbType() == DB_TYPE.ACCESS ? "" : "[dbo].") +
                     "[" + customerTable + "] " +
                     "WHERE [" + customerTable + "]." +
                     "[" + cardIdCol + "]=" + cardId + " " +
@@ -109,18 +109,18 @@ namespace ID_Office_360.src.Database
         {
             string query = string.Format("SELECT MAX([{0}]) FROM {1}[{2}] ",
                 RequiredCustomerFields.cardId,
-                database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                 DB_Tables.IDO360_CustomerTableReference)
 
                 + string.Format("WHERE [{0}]={1};",
                 RequiredCustomerFields.cardType, cardtypeId);
             // Access gets the query without brackets. Both kinds are stripped, leaving only the
             // "dbo."-free table name.
-            if (database.GetDbType() == DB_TYPE.MS_ACCESS)
+            if (database.GetDbType() == DB_TYPE.ACCESS)
             {
                 query = query.Replace("[", "");
             }
-            if (database.GetDbType() == DB_TYPE.MS_ACCESS)
+            if (database.GetDbType() == DB_TYPE.ACCESS)
             {
                 query = query.Replace("]", "");
             }
@@ -150,14 +150,14 @@ namespace ID_Office_360.src.Database
             string query = string.Format("SELECT MAX([{0}]),[{1}] ",
                 RequiredCustomerFields.cardId, RequiredCustomerFields.cardType)
                 + string.Format("FROM {0}[{1}]",
-                database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.", DB_Tables.IDO360_CustomerTableReference)
+                database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.", DB_Tables.IDO360_CustomerTableReference)
                 + string.Format(" GROUP BY [{0}];", RequiredCustomerFields.cardType);
 
-            if (database.GetDbType() == DB_TYPE.MS_ACCESS)
+            if (database.GetDbType() == DB_TYPE.ACCESS)
             {
                 query = query.Replace("[", "");
             }
-            if (database.GetDbType() == DB_TYPE.MS_ACCESS)
+            if (database.GetDbType() == DB_TYPE.ACCESS)
             {
                 query = query.Replace("]", "");
             }
@@ -211,7 +211,7 @@ namespace ID_Office_360.src.Database
             UniC10CodingInformation uniC10Batch = null;
             string query = string.Format("SELECT {0} ", ECardtypeSettings.settingsJSON)
                 + string.Format("FROM {0}{1} WHERE {2}={3};",
-               database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+               database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                DB_Tables.IDO360_CardType, Col_CardtypeUniC10Commission.cardtypeId, cardtypeId);
 
             bool reconnect = false;
@@ -273,7 +273,7 @@ namespace ID_Office_360.src.Database
 
             string query = string.Format("SELECT {0} ", DB_ColumnNames.codingFile)
                 + string.Format("FROM {0}{1} WHERE {2}={3};",
-               database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+               database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                DB_Tables.IDO360_CardtypeCodingFile, DB_ColumnNames.cardTypeId, cardTypeId);
 
             bool reconnect = false;
@@ -295,7 +295,7 @@ namespace ID_Office_360.src.Database
             foreach (CodingFile cf in codingFiles)
             {
                 query = string.Format("SELECT {0},{1},{2},{3} ", Col_CodingfileVardata.id, Col_CodingfileVardata.useDBColumn, Col_CodingfileVardata.areaName, Col_CodingfileVardata.val)
-                    + string.Format("FROM {0}{1} ", database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    + string.Format("FROM {0}{1} ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_CodingfileVardata)
                     + string.Format("WHERE {0}='{1}' ", Col_CodingfileVardata.codingFile, EscStr(cf.fileName))
                     + string.Format("AND {0}={1};", Col_CodingfileVardata.cardtypeId, cardTypeId);
@@ -336,14 +336,14 @@ namespace ID_Office_360.src.Database
             if (uniC10Coding.savedCommission == 0)
             {
                 string deleteQuery = string.Format("DELETE FROM {0}{1} WHERE {2}={3}",
-                    database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_CardtypeUniC10Commission, Col_CardtypeUniC10Commission.cardtypeId, cardtypeId);
                 database.Connect();
                 database.ExecuteSQLQuery(deleteQuery);
                 database.Disconnect();
 
                 deleteQuery = string.Format("DELETE FROM {0}{1} WHERE {2}={3}",
-                    database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_CardtypeUniC10Vardata, Col_UniC10Vardata.cardtypeId, cardtypeId);
                 database.Connect();
                 database.ExecuteSQLQuery(deleteQuery);
@@ -352,7 +352,7 @@ namespace ID_Office_360.src.Database
             }
             string query = string.Format("SELECT {0},{1} ", Col_CardtypeUniC10Commission.id,
                 Col_CardtypeUniC10Commission.unic10commission)
-                + string.Format("FROM {0}{1} ", database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                + string.Format("FROM {0}{1} ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                 DB_Tables.IDO360_CardtypeUniC10Commission)
                 + string.Format("WHERE {0}={1};", Col_CardtypeUniC10Commission.cardtypeId, cardtypeId);
 
@@ -376,7 +376,7 @@ namespace ID_Office_360.src.Database
             if (commissionRowExits)
             {
                 string commission = uniC10Coding.savedCommission == 0 ? "NULL" : uniC10Coding.savedCommission.ToString();
-                query = string.Format("UPDATE {0}{1} ", database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                query = string.Format("UPDATE {0}{1} ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_CardtypeUniC10Commission)
                     + string.Format("SET {0}={1},", Col_CardtypeUniC10Commission.unic10commission, commission)
                     + string.Format("{0}='{1}',", Col_CardtypeUniC10Commission.unic10codingBatch, EscStr(uniC10Coding.batchName))
@@ -414,7 +414,7 @@ namespace ID_Office_360.src.Database
 
             // Removes field rows of commissions that were dropped. This runs before the inserts so
             // that new rows are not affected.
-            query = string.Format("DELETE FROM {0}{1} WHERE ", database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+            query = string.Format("DELETE FROM {0}{1} WHERE ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_CardtypeUniC10Vardata)
                     + string.Format("{0}={1} AND {2};", Col_UniC10Vardata.cardtypeId, cardtypeId, exceptions);
             database.Connect();
@@ -437,7 +437,7 @@ namespace ID_Office_360.src.Database
                     }
                     else
                     {
-                        query = string.Format("UPDATE {0}{1} ", database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                        query = string.Format("UPDATE {0}{1} ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                    DB_Tables.IDO360_CardtypeUniC10Vardata)
                    + "SET "
                    + string.Format("{0}={1},", Col_UniC10Vardata.useDBColumn, cvd.useDbColumn ? 1 : 0)
@@ -466,14 +466,14 @@ namespace ID_Office_360.src.Database
             if (codingFiles.Count == 0)
             {
                 query = string.Format("DELETE FROM {0}{1} WHERE {2}={3}",
-                    database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_CardtypeCodingFile, DB_ColumnNames.cardTypeId, cardtypeId);
                 database.Connect();
                 database.ExecuteSQLQuery(query);
                 database.Disconnect();
 
                 query = string.Format("DELETE FROM {0}{1} WHERE {2}={3}",
-                    database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_CodingfileVardata, DB_ColumnNames.cardTypeId, cardtypeId);
                 database.Connect();
                 database.ExecuteSQLQuery(query);
@@ -482,7 +482,7 @@ namespace ID_Office_360.src.Database
             }
             var fileNames = new List<string>();
             query = string.Format("SELECT {0} ", DB_ColumnNames.codingFile)
-                    + string.Format("FROM {0}{1} ", database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    + string.Format("FROM {0}{1} ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_CardtypeCodingFile)
                     + string.Format("WHERE {0}={1};", DB_ColumnNames.cardTypeId, cardtypeId);
             database.Connect();
@@ -535,7 +535,7 @@ namespace ID_Office_360.src.Database
                 // remain attached to a missing file.
                 if (!fileStillExists)
                 {
-                    string delQuery = string.Format("DELETE FROM {0}{1} ", database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    string delQuery = string.Format("DELETE FROM {0}{1} ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_CardtypeCodingFile)
                         + string.Format("WHERE {0}='{1}' AND {2}={3};", DB_ColumnNames.codingFile, EscStr(st),
                         DB_ColumnNames.cardTypeId, cardtypeId);
@@ -543,7 +543,7 @@ namespace ID_Office_360.src.Database
                     database.ExecuteSQLQuery(delQuery);
                     database.Disconnect();
 
-                    delQuery = string.Format("DELETE FROM {0}{1} ", database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    delQuery = string.Format("DELETE FROM {0}{1} ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                    DB_Tables.IDO360_CodingfileVardata)
                        + string.Format("WHERE {0}='{1}' AND {2}={3};", DB_ColumnNames.codingFile, EscStr(st),
                        DB_ColumnNames.cardTypeId, cardtypeId);
@@ -572,7 +572,7 @@ namespace ID_Office_360.src.Database
                     }
                     else
                     {
-                        vardataQuery = string.Format("UPDATE {0}{1} ", database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                        vardataQuery = string.Format("UPDATE {0}{1} ", database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                         DB_Tables.IDO360_CodingfileVardata)
                         + "SET "
                         + string.Format("{0}={1},", Col_CodingfileVardata.useDBColumn, cvd.useDbColumn ? 1 : 0)
@@ -629,7 +629,7 @@ namespace ID_Office_360.src.Database
                 group.roleName = rows[0][1] as string;
             }
             query = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};",
-                DB_ColumnNames.cardTypeId, database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                DB_ColumnNames.cardTypeId, database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                 DB_Tables.IDO360_UsergroupCardtype, DB_ColumnNames.roleId, group.roleId);
             if (reconnect)
                 database.Connect();
@@ -674,7 +674,7 @@ namespace ID_Office_360.src.Database
             foreach (IDO360_UserGroup group in groups)
             {
                 query = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};",
-                DB_ColumnNames.cardTypeId, database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                DB_ColumnNames.cardTypeId, database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                 DB_Tables.IDO360_UsergroupCardtype, DB_ColumnNames.roleId, group.roleId);
                 database.Connect();
                 rows = database.Select(query);
@@ -686,7 +686,7 @@ namespace ID_Office_360.src.Database
                     cT.cardTypeId = (int)row[0];
                     query = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};",
                         DB_ColumnNames.name,
-                        database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                        database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                         DB_Tables.IDO360_CardType,
                         DB_ColumnNames.cardTypeId, cT.cardTypeId);
                     database.Connect();
@@ -710,7 +710,7 @@ namespace ID_Office_360.src.Database
             bool groupExists = false;
             string query = string.Format("SELECT {0},{1} FROM {2}{3} ",
                 DB_ColumnNames.roleId,
-            Col_UserGroup.name, database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+            Col_UserGroup.name, database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
             DB_Tables.IDO360_UserGroup)
             + string.Format("WHERE {0}='{1}';", Col_UserGroup.name, EscStr(name));
             database.Connect();
@@ -756,7 +756,7 @@ namespace ID_Office_360.src.Database
             // UsergroupExists). If not exactly one row matches, roleId keeps its previous value
             // and the card type links use it.
             query = string.Format("SELECT {0} FROM {1}",
-                DB_ColumnNames.roleId, database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.")
+                DB_ColumnNames.roleId, database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.")
                 + string.Format("{0} WHERE {1}='{2}';",
                 DB_Tables.IDO360_UserGroup, Col_UserGroup.name, EscStr(group.roleName));
             database.Connect();
@@ -785,7 +785,7 @@ namespace ID_Office_360.src.Database
         {
             string lodingFlag = database.GetDbType() == DB_TYPE.MS_SQL ? "N" : "";
             string query = string.Format("UPDATE {0}{1} ",
-                database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.", DB_Tables.IDO360_UserGroup) + "SET "
+                database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.", DB_Tables.IDO360_UserGroup) + "SET "
                 + string.Format("{0}='{1}',", Col_UserGroup.name, EscStr(group.roleName))
                 + string.Format("{0}={1}", Col_UserGroup.rightsJSON, lodingFlag)
                 + string.Format("'{0}' ", EscStr(JsonConvert.SerializeObject(group)))
@@ -799,7 +799,7 @@ namespace ID_Office_360.src.Database
 
             //CURRENTLY SAVED CARD TYPES ON USERGROUP
             query = string.Format("SELECT {0} FROM {1}{2} ",
-                DB_ColumnNames.cardTypeId, database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                DB_ColumnNames.cardTypeId, database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                 DB_Tables.IDO360_UsergroupCardtype) + string.Format("WHERE {0}={1};", DB_ColumnNames.roleId, group.roleId);
             database.Connect();
             List<List<object>> rows = database.Select(query);
@@ -831,7 +831,7 @@ namespace ID_Office_360.src.Database
             foreach (int i in cardTypesToRemove)
             {
                 query = string.Format("DELETE FROM {0}{1} ",
-                    database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_UsergroupCardtype)
                     + string.Format("WHERE {0}={1} AND {2}={3};", DB_ColumnNames.roleId, group.roleId, DB_ColumnNames.cardTypeId, i);
                 database.Connect();

@@ -62,7 +62,7 @@ namespace ID_Office_360.src.Database
                 string.Format("{0} ", DB_ColumnNames.loginName) +
                     string.Format(
                     "FROM {0}{1} ",
-                    this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_User) +
                 string.Format("WHERE {0}={1};", DB_ColumnNames.roleId, groupId);
 
@@ -94,7 +94,7 @@ namespace ID_Office_360.src.Database
             // The group row is deleted first and its card type links second, each in its own
             // connection; users still assigned this role are not changed here.
             string command = string.Format("DELETE FROM {0}{1} ",
-                 this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                 this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                  DB_Tables.IDO360_UserGroup) +
                  string.Format("WHERE {0}={1};", DB_ColumnNames.roleId, id);
 
@@ -103,7 +103,7 @@ namespace ID_Office_360.src.Database
             this.database.Disconnect();
 
             command = string.Format("DELETE FROM {0}{1} ",
-                 this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                 this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                  DB_Tables.IDO360_UsergroupCardtype) +
                  string.Format("WHERE {0}={1};", DB_ColumnNames.roleId, id);
 
@@ -189,7 +189,7 @@ namespace ID_Office_360.src.Database
                                 string.Format("{0} ", DB_ColumnNames.loginName) +
                            string.Format(
                            "FROM {0}{1} ",
-                           this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                           this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                            DB_Tables.IDO360_User) +
                 "WHERE " +
                 string.Format(
@@ -376,7 +376,7 @@ namespace ID_Office_360.src.Database
             // user carries that name, the id is not set and stays as it was.
             sqlCommand = string.Format("SELECT {0} FROM {1}{2} WHERE {3}='{4}' AND {5}=1;",
                 DB_ColumnNames.userId,
-                this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                 DB_Tables.IDO360_User,
                 DB_ColumnNames.loginName, EscStr(user.userName),
                 DB_ColumnNames.active);
@@ -396,7 +396,7 @@ namespace ID_Office_360.src.Database
         public void UpdateUser(IDO360_User user)
         {
                 string sqlCommand = string.Format("UPDATE {0}{1} ",
-                    this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                    this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                         DB_Tables.IDO360_User) +
                                     "SET " +
                                     string.Format("{0}='{1}',", DB_ColumnNames.loginName, EscStr(user.userName)) +
@@ -423,7 +423,7 @@ namespace ID_Office_360.src.Database
             // Users are never removed; the row is only marked inactive, so the id stays valid for
             // references such as GetUserName.
             string sqlCommand = string.Format("UPDATE {0}{1} ",
-                this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                     DB_Tables.IDO360_User) +
                                     "SET " +
                                     string.Format("{0}=0 ", DB_ColumnNames.active) +
@@ -563,7 +563,7 @@ namespace ID_Office_360.src.Database
                                             TableColumnConfiguration.columnConfigId,
                                             TableColumnConfiguration.columnName,
                                             TableColumnConfiguration.columnJSON) +
-                                            string.Format("FROM {0}{1} ",this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                                            string.Format("FROM {0}{1} ",this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                                             DB_Tables.IDO_ColumnConfiguration) +
                                             string.Format("WHERE {0}={1};",Col_Protocol.mappingID,frmMainApp.GetSysConfig().activeTableID);
 
@@ -636,7 +636,7 @@ namespace ID_Office_360.src.Database
                                             TableColumnConfiguration.columnName,
                                             TableColumnConfiguration.columnJSON) +
                                             string.Format("FROM {0}{1} ",
-                                            this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                                            this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                                             DB_Tables.IDO_ColumnConfiguration) +
                                             string.Format("WHERE {0}={1};", Col_Protocol.mappingID, frmMainApp.GetSysConfig().activeTableID);
 
@@ -693,7 +693,7 @@ namespace ID_Office_360.src.Database
             try
             {
                 string command = string.Format("SELECT {0} ", UserSettingsColumns.settingsId) +
-                                 string.Format("FROM {0}{1} ", this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.", 
+                                 string.Format("FROM {0}{1} ", this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.", 
                                  DB_Tables.IDO360_UserSettings) +
                                  string.Format("WHERE {0}={1};", UserSettingsColumns.userId, settings.userId);
 
@@ -729,7 +729,7 @@ namespace ID_Office_360.src.Database
                 }
                 else
                 {
-                    cmd = string.Format("UPDATE {0}{1} ", this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.", 
+                    cmd = string.Format("UPDATE {0}{1} ", this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.", 
                                           DB_Tables.IDO360_UserSettings) +
                                           string.Format("SET {0}='{1}' ", UserSettingsColumns.savedDataColumns, 
                                           EscStr(order)) +
@@ -752,7 +752,7 @@ namespace ID_Office_360.src.Database
         {
             // Deletes the settings of every user, not just the current one; failures are
             // swallowed.
-            string command = string.Format("DELETE FROM {0}{1};", this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.", DB_Tables.IDO360_UserSettings);
+            string command = string.Format("DELETE FROM {0}{1};", this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.", DB_Tables.IDO360_UserSettings);
 
             bool tempDisconnect = false;
             if (!this.database.isConnected())
@@ -791,7 +791,7 @@ namespace ID_Office_360.src.Database
             try
             {
                 string command = string.Format("SELECT {0} ", UserSettingsColumns.savedDataColumns) +
-                                 string.Format("FROM {0}{1} ", this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                                 string.Format("FROM {0}{1} ", this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                                  DB_Tables.IDO360_UserSettings) +
                                  string.Format("WHERE {0}={1};", UserSettingsColumns.userId, userId);
 
@@ -850,7 +850,7 @@ namespace ID_Office_360.src.Database
             // table stores.
             int action_online_normal = this.GetUserActionID(UserAction.ONLINE_PICTURE);
             string command = string.Format("SELECT COUNT(*) FROM {0}{1} WHERE {2}={3};",
-                                            this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                                            this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                                             DB_Tables.IDO360_Protocol,
                                             Col_Protocol.userAction,
                                             action_online_normal);
@@ -875,7 +875,7 @@ namespace ID_Office_360.src.Database
 
             int action_online_extra = this.GetUserActionID(UserAction.ONLINE_PICTURE_EXTRA);
             string command = string.Format("SELECT COUNT(*) FROM {0}{1} WHERE {2}={3};",
-                                            this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                                            this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                                             DB_Tables.IDO360_Protocol,
                                             Col_Protocol.userAction,
                                             action_online_extra);
@@ -900,7 +900,7 @@ namespace ID_Office_360.src.Database
             // Adds a request row for the customer with an empty image object and request type 0;
             // the boolean result of the insert is passed back unchanged.
             string sqlInsert = "INSERT INTO " + 
-                (this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.") + 
+                (this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.") + 
                 "ID_CloudService " +
                                 string.Format("({0},{1},{2}) ", DBServiceConfig.customerId, 
                                                                 DBServiceConfig.imgObj, 
@@ -924,7 +924,7 @@ namespace ID_Office_360.src.Database
             {
                 // NONE is left out so only real actions are offered; keys are the enum values as
                 // ints.
-                if (a != UserAction.NONE)
+                if (a != UserAction.UNKNOWN)
                     actions.Add((int)a, UserActionWrapper.GetDisplayValue(a));
             }
 
@@ -950,7 +950,7 @@ namespace ID_Office_360.src.Database
             // version; 0 is returned when nothing is found.
             string command = string.Format("SELECT {0} FROM {1}{2} WHERE ",
                                             DB_ColumnNames.versionNumber,
-                                            this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                                            this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                                             DB_Tables.IDO360_CardTypeVersion) +
                              string.Format("{0}={1} ORDER BY {2} DESC;",
                                             DB_ColumnNames.cardTypeId, id,
@@ -982,7 +982,7 @@ namespace ID_Office_360.src.Database
 
             string command = string.Format("SELECT {0} FROM {1}{2} WHERE {3}={4};",
                                             DB_ColumnNames.name,
-                                            this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                                            this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                                             DB_Tables.IDO360_CardType,
                                             DB_ColumnNames.cardTypeId, id);
 
@@ -1008,7 +1008,7 @@ namespace ID_Office_360.src.Database
         public void RemoveProtocolData(int customerID)
         {
             string sqlCommand = string.Format("DELETE FROM {0}{1} WHERE {2}={3};",
-                                                this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                                                this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                                                 DB_Tables.IDO360_Protocol,
                                                 Col_Protocol.customerId, customerID);
             // Removes every log entry of this customer; the connection must already be open.
@@ -1094,7 +1094,7 @@ namespace ID_Office_360.src.Database
 
             // Ids come back newest first, ordered by protocol id descending.
             string command = string.Format("SELECT {0} ", Col_ProtocolCardtype.protocolId) +
-                             string.Format("FROM {0}{1} ", this.database.GetDbType() == DB_TYPE.MS_ACCESS ? "" : "dbo.",
+                             string.Format("FROM {0}{1} ", this.database.GetDbType() == DB_TYPE.ACCESS ? "" : "dbo.",
                                                             DB_Tables.IDO360_Protocol) +
                              string.Format("WHERE {0}={1} ", Col_ProtocolCardtype.cardtypeId, cardtype) +
                              string.Format("ORDER BY {0} DESC;", Col_ProtocolCardtype.protocolId);

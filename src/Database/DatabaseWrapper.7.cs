@@ -22,7 +22,7 @@ namespace ID_Office_360.src.Database
 			List<BigInteger> result = new List<BigInteger>();
 
 			string query = $"SELECT {DB_Tables.IDO360_Protocol}.{Col_Protocol.protocolId} " +
-						   $"FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
+						   $"FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
 						   $"WHERE {Col_Protocol.customerId}={customerId} AND {Col_Protocol.mappingID}={mappingID}" + (protocolId == 0 ? " " : $" AND {DB_Tables.IDO360_Protocol}.{Col_Protocol.protocolId}={protocolId} ") + 
 						   $"ORDER BY {DB_Tables.IDO360_Protocol}.{Col_Protocol.protocolId} DESC;";
 
@@ -74,7 +74,7 @@ namespace ID_Office_360.src.Database
 			}
 
 			string query = $"SELECT {DB_Tables.IDO360_Protocol}.{Col_Protocol.protocolId} " +
-						   $"FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
+						   $"FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
 						   $"WHERE {Col_ProtocolCardtype.cardtypeId}={cardtypeID} " +
 						   $"AND {Col_Protocol.userAction} in ({actions})" +
 						   $"ORDER BY {DB_Tables.IDO360_Protocol}.{Col_Protocol.protocolId} DESC;";
@@ -122,7 +122,7 @@ namespace ID_Office_360.src.Database
 			List<ProtocolData> result = new List<ProtocolData>();
 
 			string query = $"SELECT {Col_Protocol.dataJSON} " +
-						   $"FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
+						   $"FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
 						   $"WHERE {Col_Protocol.protocolId}={protId};";
 
 			// Pass withConnect = false only when the caller has already connected; the method then
@@ -182,7 +182,7 @@ namespace ID_Office_360.src.Database
 			                    $"{DB_Tables.IDO360_Protocol}.{Col_ProtocolCardtype.cardtypeId}," +
 			                    $"{DB_Tables.IDO360_Protocol}.{Col_ProtocolCardtype.cardtypeName}," +
 								$"{DB_Tables.IDO360_Protocol}.{Col_ProtocolCardtype.cardtypeVer} " +
-			                    $"FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol}"
+			                    $"FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol}"
 			                    ;
 
 			string whereClauseSearch = ""; 
@@ -399,7 +399,7 @@ namespace ID_Office_360.src.Database
 			BigInteger result = 0;
 
 			string query = $"SELECT MAX({Col_Protocol.protocolId}) " +
-						   $"FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
+						   $"FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
 						   $"WHERE {Col_Protocol.mappingID}={mappingID};";
 			bool disconnect = false;
 
@@ -452,7 +452,7 @@ namespace ID_Office_360.src.Database
 			               $"{DB_Tables.IDO360_Protocol}.{Col_ProtocolCardtype.cardtypeId}," +
 			               $"{DB_Tables.IDO360_Protocol}.{Col_ProtocolCardtype.cardtypeName}," +
 						   $"{DB_Tables.IDO360_Protocol}.{Col_ProtocolCardtype.cardtypeVer} " +
-						   $"FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
+						   $"FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
 						   $"WHERE " +
 						   $"(({Col_Protocol.mappingID}={mappingID} AND {Col_Protocol.customerId}<>0) " +
 						   $"OR ({Col_Protocol.customerId}=0)) " +
@@ -556,7 +556,7 @@ namespace ID_Office_360.src.Database
 				$"{Col_ProtocolCardtype.cardtypeId }," +
 				$"{Col_ProtocolCardtype.cardtypeName }," +
 				$"{Col_ProtocolCardtype.cardtypeVer }" +
-				$" FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
+				$" FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_Protocol} " +
 				$"WHERE {Col_Protocol.protocolId}={id};";
 			bool disconnect = false;
 
@@ -627,7 +627,7 @@ namespace ID_Office_360.src.Database
 							$"{LicenseTable.licenseId }," +
 							$"{LicenseTable.hardwareid }," +
 							$"{LicenseTable.license }, {LicenseTable.licenseSNR },{LicenseTable.commissionName } " +
-							$"FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_License};";
+							$"FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_License};";
 
 			bool disconnect = false;
 
@@ -688,7 +688,7 @@ namespace ID_Office_360.src.Database
 		/// </summary>
 		public void DeleteLicense()
 		{
-			string query = $"DELETE FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_License};";
+			string query = $"DELETE FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_License};";
 			database.Connect();
 			database.ExecuteSQLQuery(query);
 			database.Disconnect();
@@ -708,7 +708,7 @@ namespace ID_Office_360.src.Database
 		{
 			// Locks older than 60 seconds are treated as abandoned, so a client has to refresh its
 			// lock time within that window to keep its seat.
-			string query = $"DELETE FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO_ClientLock} " + $"WHERE {ClientLockTable.lockedDatetime} < DATEADD(SECOND, -60, GETDATE())";
+			string query = $"DELETE FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO_ClientLock} " + $"WHERE {ClientLockTable.lockedDatetime} < DATEADD(SECOND, -60, GETDATE())";
 
 			database.Connect();
 			database.ExecuteSQLQuery(query);
@@ -723,7 +723,7 @@ namespace ID_Office_360.src.Database
 		{
 			bool result = false;
 			int currentClienCount = 0;
-			string query = $"SELECT COUNT({ClientLockTable.clientLockID}) FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO_ClientLock};";
+			string query = $"SELECT COUNT({ClientLockTable.clientLockID}) FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO_ClientLock};";
 
 			database.Connect();
 			List<List<object>> response = database.Select(query);
@@ -755,7 +755,7 @@ namespace ID_Office_360.src.Database
 
 		public Int32 GetLayoutCount()
 		{
-			string query = $"SELECT COUNT({DB_ColumnNames.cardTypeId}) FROM {((database.GetDbType() == DbType.Accessdb) ? "" : "dbo.")}{DB_Tables.IDO360_CardType};";
+			string query = $"SELECT COUNT({DB_ColumnNames.cardTypeId}) FROM {((database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo.")}{DB_Tables.IDO360_CardType};";
 
 			bool disconnect = false;
 
@@ -779,7 +779,7 @@ namespace ID_Office_360.src.Database
 		{
 			// The table name is placed in brackets, and on SQL Server it is prefixed with the
 			// schema from GetShemaName.
-			string query = $"SELECT COUNT(*) FROM " + ((database.GetDbType() == DbType.Accessdb) ? "" : $"[{GetShemaName()}].") + $"[{customerTable}];";
+			string query = $"SELECT COUNT(*) FROM " + ((database.GetDbType() == DB_TYPE.ACCESS) ? "" : $"[{GetShemaName()}].") + $"[{customerTable}];";
 
 			bool disconnect = false;
 

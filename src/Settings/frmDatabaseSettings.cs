@@ -23,8 +23,8 @@ namespace ID_Office_360.src.Settings
         /// Last connection built by SetAccessConfiguration or SetMsSqlConfiguration. Handlers
         /// rebuild it from the fields before each use.
         /// </summary>
-        DBConfiguration tempCustomDB = null;
-        DBConfiguration tempSystemDB = null;
+        DBConfiguration tempCustomDB;
+        DBConfiguration tempSystemDB;
         /// <summary>
         /// Set only right before the process exits after a save; FormClosing then cancels.
         /// </summary>
