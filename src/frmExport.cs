@@ -213,7 +213,7 @@ namespace ID_Office_360
             DatabaseWrapper databaseWrapper = new DatabaseWrapper(config.systemDBConfig);
             DatabaseWrapper databaseWrapper2 = new DatabaseWrapper(config.customerDBConfig);
             users = databaseWrapper.GetUsers();
-            cards = databaseWrapper.GetLayouts(readValues: true, readFromDraftTable: false);
+            cards = databaseWrapper.GetLayouts(true, false);
             userActions = databaseWrapper.GetUserActions();
             systemFields = databaseWrapper.GetSystemFields();
             prioFields = databaseWrapper.GetPrioColumns();

@@ -17,6 +17,7 @@ namespace ID_Office_360.src.Cardtypes
     {
         CREATE_NEW,
         EDIT,
+        COPY,
         NONE
     }
 }

@@ -295,10 +295,10 @@ namespace ID_Office_360.src.Cardtypes
             List<SystemField> sysConfigs = customerDB.GetSystemFields();
             List<CustomerField> customerConfigs = customerDB.GetCustomerColumns(config.customerTable);
 
-            List<KeyValuePair<string, int>> colConfigsList = db.GetColumnConfigurations();
+            List<ColumnConfiguration> colConfigsList = db.GetColumnConfigurations();
             DatabaseWrapper.MatchColumnConfigs(colConfigsList, ref customerConfigs, ref sysConfigs);
 
-            List<SystemField> prio = db.GetPrioColumns();
+            List<string> prio = db.GetPrioColumns();
 
             foreach (CustomerField cf in customerConfigs)
                 columns.Add(cf);

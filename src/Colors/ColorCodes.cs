@@ -18,7 +18,7 @@ namespace ID_Office_360.src.Colors
             // Change Colors depending on the branding
             switch (frmMainApp.softwareBrand.brand)
             {
-                case BRAND.IDOFFICE:
+                case BRAND.TORRINIA:
                     break;
                 case BRAND.QUANEDEX:
                     Primary = Color.FromArgb(255, 153, 51);

@@ -607,7 +607,7 @@ namespace ID_Office_360.src.CustomerData
                     int autoNum = 0;
                     // Card numbers are assigned or checked only when the auto number trigger is
                     // set to always. Otherwise a new record keeps whatever card ID the file gave.
-                    if (sysConfig.autoNumTrigger == EAutonumTrigger.allways)
+                    if (sysConfig.autoNumTrigger == AutoNumTrigger.INSERT)
                     {
                         bool containsCardNumber = true;
                         foreach (var entry in customerData.systemDataList)

@@ -7,7 +7,8 @@ namespace ID_Office_360.src.CustomerData
     public enum MODE
     {
         CREATE,
-        EDIT
+        EDIT,
+        SETTINGS
     }
 
     public enum ImagePosition

@@ -460,12 +460,10 @@ namespace ID_Office_360.src.CustomerData
 
             foreach (SystemField sysField in sysFields)
             {
-                // Only these four system fields can be filled from the file.
+                // Only these two system fields can be filled from the file.
                 switch (sysField.systemField)
                 {
-                    case ESystemField.sys_lastupdated:
-                    case ESystemField.sys_createdat:
-                    case ESystemField.sys_nextid:
+                    case ESystemField.sys_cardId:
                     case ESystemField.sys_emailAddr:
                         {
                             ImportData data = new ImportData();

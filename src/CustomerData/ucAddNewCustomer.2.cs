@@ -135,7 +135,7 @@ namespace ID_Office_360.src.CustomerData
 
         public void initEditControl()
         {
-            this.mode = ucAddNewCustomer.MODE.EDIT;
+            this.mode = MODE.EDIT;
             this.InitCustomerTableData();
 
             pnPicture.Visible = true;
@@ -146,7 +146,7 @@ namespace ID_Office_360.src.CustomerData
 
         public void InitUserControl(bool fromPageInfo = false)
         {
-            this.mode = ucAddNewCustomer.MODE.CREATE;
+            this.mode = MODE.CREATE;
             this.pnCardType.Visible = false;
             this.btnPrintData.Enabled = false;
             this.btnSave.Enabled = false;
@@ -271,7 +271,7 @@ namespace ID_Office_360.src.CustomerData
                 tempData.column = tempCol as SystemField;
                 if (tempData.column.systemField == ((SystemField)tempCol).systemField)
                 {
-                    if (tempData.column.systemField == ESystemField.sys_firstname ||
+                    if (
                         tempData.column.systemField == ESystemField.sys_emailAddr)
                     {
                         if (string.IsNullOrEmpty(val))
@@ -336,7 +336,7 @@ namespace ID_Office_360.src.CustomerData
                 {
                     if (((SystemDBData)this.savedCustomerData[i]).column.systemField == ((SystemField)tempCol).systemField)
                     {
-                        if (((SystemDBData)this.savedCustomerData[i]).column.systemField == ESystemField.sys_firstname ||
+                        if (
                         ((SystemDBData)this.savedCustomerData[i]).column.systemField == ESystemField.sys_emailAddr)
                         {
                             if (string.IsNullOrEmpty(val))
@@ -437,7 +437,7 @@ namespace ID_Office_360.src.CustomerData
                     {
                         if (((SystemDBData)this.savedCustomerData[i]).column.systemField == ((SystemField)tempCol).systemField)
                         {
-                            if (((SystemDBData)this.savedCustomerData[i]).column.systemField == ESystemField.sys_firstname ||
+                            if (
                                 ((SystemDBData)this.savedCustomerData[i]).column.systemField == ESystemField.sys_emailAddr)
                             {
                                 if (string.IsNullOrEmpty(val))
@@ -554,7 +554,7 @@ namespace ID_Office_360.src.CustomerData
                     txtBox.Tag = tempSysDB;
                     txtBox.InitCustomerControl(this);
                     txtBox.Enter += Box_Enter;
-                    if (tempSysDB.systemField == ESystemField.sys_firstname ||
+                    if (
                         tempSysDB.systemField == ESystemField.sys_emailAddr)
                     {
                         txtBox.Enabled = true;
@@ -698,7 +698,7 @@ namespace ID_Office_360.src.CustomerData
                             txtBox.Tag = tempSysDB;
                             txtBox.InitCustomerControl(this);
                             txtBox.Enter += Box_Enter;
-                            if (tempSysDB.systemField == ESystemField.sys_firstname ||
+                            if (
                                 tempSysDB.systemField == ESystemField.sys_emailAddr)
                             {
                                 txtBox.Enabled = true;

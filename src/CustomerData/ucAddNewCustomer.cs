@@ -68,7 +68,7 @@ namespace ID_Office_360.src.CustomerData
 
         private bool isInEdit;
         private int reallycurrentId;
-        private LayoutImgThread layoutImgThread;
+        private Cardtypes.LayoutThread layoutImgThread;
         private IDO360_CardType currentSelectedLayout;
         private CCustomerData currentSelectedDataset;
 
@@ -461,7 +461,7 @@ namespace ID_Office_360.src.CustomerData
 
             // The layout list includes a null entry, which matches the no-layout choice in the
             // combobox.
-            layouts = systemDB.GetLayouts(includeNullEntry: true, includeUserData: false);
+            layouts = systemDB.GetLayouts(true, false);
             users = systemDB.GetUsers();
 
             DatabaseWrapper.MapCustomerValuesToSystem(ref currentSelectedDataset, layouts, users);

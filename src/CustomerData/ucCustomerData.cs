@@ -1333,11 +1333,11 @@ namespace ID_Office_360.src.CustomerData
                 {
                     // found is an out value of both filter calls. The system call overwrites the
                     // customer call's value before GetFinalSearchResult reads it.
-                    List<int> foundCustomerIDs = wrapperCust.FilterCustomerData(sysConfig, search, filterList, out found, key, asc);
-                    List<int> foundSystemIDs = wrapperSys.FilterSystemData(sysConfig, search, filterList, out found, key, asc);
+                    List<int> foundCustomerIDs = wrapperCust.FilterCustomerData(sysConfig, search, filterList, ref found, key, asc);
+                    List<int> foundSystemIDs = wrapperSys.FilterSystemData(sysConfig, search, filterList, ref found, key, asc);
                     // notImportant receives the ID-to-string pairs of all customer records. Below
                     // they are used to rebuild customerStringIDs.
-                    List<int> allCust = wrapperCust.GetAllCustomerIDs(sysConfig, out notImportant);
+                    List<int> allCust = wrapperCust.GetAllCustomerIDs(sysConfig, ref notImportant);
                     List<int> allSys = wrapperSys.GetAllSystemIDs(sysConfig);
                     List<int> searchFilter = DatabaseWrapper.GetFinalSearchResult(foundSystemIDs, foundCustomerIDs, filterList, found, allCust, allSys, useCustomerCardType);
                     search.searchTerm = searchTemp;
@@ -1350,9 +1350,9 @@ namespace ID_Office_360.src.CustomerData
                 }
                 else
                 {
-                    List<int> foundCustomerIDs = wrapperCust.FilterCustomerData(sysConfig, search, filterList, out found);
-                    List<int> foundSystemIDs = wrapperSys.FilterSystemData(sysConfig, search, filterList, out found);
-                    List<int> allCust = wrapperCust.GetAllCustomerIDs(sysConfig, out notImportant);
+                    List<int> foundCustomerIDs = wrapperCust.FilterCustomerData(sysConfig, search, filterList, ref found);
+                    List<int> foundSystemIDs = wrapperSys.FilterSystemData(sysConfig, search, filterList, ref found);
+                    List<int> allCust = wrapperCust.GetAllCustomerIDs(sysConfig, ref notImportant);
                     List<int> allSys = wrapperSys.GetAllSystemIDs(sysConfig);
                     List<int> searchFilter = DatabaseWrapper.GetFinalSearchResult(foundSystemIDs, foundCustomerIDs, filterList, found, allCust, allSys, useCustomerCardType);
                     search.searchTerm = searchTemp;
@@ -1613,7 +1613,7 @@ namespace ID_Office_360.src.CustomerData
         /// Builds the column list in the priority order stored in the system database, with the
         /// primary key column moved to the front.
         /// </summary>
-        private List<object> GetDgvColumns()
+        public List<object> GetDgvColumns()
         {
             List<CustomerField> custCols = new List<CustomerField>();
             List<SystemField> sysCols = new List<SystemField>();
@@ -2129,11 +2129,11 @@ namespace ID_Office_360.src.CustomerData
                 Console.WriteLine(DateTime.Now + " Start Search");
                 if (currentOrder != SortOrder.None)
                 {
-                    List<int> foundCustomerIDs = wrapperCust.FilterCustomerData(sysConfig, search, filterList, out found, key, asc);
+                    List<int> foundCustomerIDs = wrapperCust.FilterCustomerData(sysConfig, search, filterList, ref found, key, asc);
 
-                    List<int> foundSystemIDs = wrapperSys.FilterSystemData(sysConfig, search, filterList, out found, key, asc);
+                    List<int> foundSystemIDs = wrapperSys.FilterSystemData(sysConfig, search, filterList, ref found, key, asc);
 
-                    List<int> allCust = wrapperCust.GetAllCustomerIDs(sysConfig, out notImportant);
+                    List<int> allCust = wrapperCust.GetAllCustomerIDs(sysConfig, ref notImportant);
                     List<int> allSys = wrapperSys.GetAllSystemIDs(sysConfig);
 
                     List<int> searchFilter = DatabaseWrapper.GetFinalSearchResult(foundSystemIDs, foundCustomerIDs, filterList,
@@ -2148,10 +2148,10 @@ namespace ID_Office_360.src.CustomerData
                 }
                 else
                 {
-                    List<int> foundCustomerIDs = wrapperCust.FilterCustomerData(sysConfig, search, filterList, out found);
-                    List<int> foundSystemIDs = wrapperSys.FilterSystemData(sysConfig, search, filterList, out found);
+                    List<int> foundCustomerIDs = wrapperCust.FilterCustomerData(sysConfig, search, filterList, ref found);
+                    List<int> foundSystemIDs = wrapperSys.FilterSystemData(sysConfig, search, filterList, ref found);
 
-                    List<int> allCust = wrapperCust.GetAllCustomerIDs(sysConfig, out notImportant);
+                    List<int> allCust = wrapperCust.GetAllCustomerIDs(sysConfig, ref notImportant);
                     List<int> allSys = wrapperSys.GetAllSystemIDs(sysConfig);
 
                     List<int> searchFilter = DatabaseWrapper.GetFinalSearchResult(foundSystemIDs, foundCustomerIDs, filterList,
@@ -2424,7 +2424,7 @@ namespace ID_Office_360.src.CustomerData
                         DatabaseWrapper.MatchSystemColConfigNeutral(configs, ref sysFields);
                         // Where the card type is stored decides the check: in the system data, or
                         // in the mapped customer column.
-                        if (DatabaseWrapper.UseCustomerCardtypeValue(sysFields, out customerCardTypeCol))
+                        if (DatabaseWrapper.UseCustomerCardtypeValue(sysFields, ref customerCardTypeCol))
                         {
                             useCustomerCardType = true;
                         }
@@ -2939,7 +2939,7 @@ namespace ID_Office_360.src.CustomerData
                 List<ColumnConfiguration> configs = wrapperSys.GetColumnConfigurations();
                 List<SystemField> sysFields = wrapperSys.GetSystemFields();
                 DatabaseWrapper.MatchSystemColConfigNeutral(configs, ref sysFields);
-                if (DatabaseWrapper.UseCustomerCardtypeValue(sysFields, out customerCardTypeCol))
+                if (DatabaseWrapper.UseCustomerCardtypeValue(sysFields, ref customerCardTypeCol))
                 {
                     useCustomerCardType = true;
                 }

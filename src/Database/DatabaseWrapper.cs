@@ -167,7 +167,7 @@ namespace ID_Office_360.src.Database
             bool ret = false;
             try
             {
-                database.ConnectToMasterDB();
+                database.Connect();
                 // Reports whether the version table exists.
                 ret = database.TableExists(DB_Tables.IDO360_DBVersion.ToString());
                 database.Disconnect();

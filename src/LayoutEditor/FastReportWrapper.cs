@@ -161,6 +161,18 @@ namespace ID_Office_360.src.LayoutEditor
             }
         }
 
+        /// <summary>
+        /// The LayoutData columns a layout refers to, in texts ([LayoutData.column]) and as data
+        /// columns of pictures, each once.
+        /// </summary>
+        public static IEnumerable<string> GetColumns(string frx)
+        {
+            return Regex.Matches(frx ?? "", @"\[LayoutData\.([^\]]+)\]|DataColumn=""LayoutData\.([^""]+)""")
+                .Cast<Match>()
+                .Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value)
+                .Distinct();
+        }
+
         public static string GetLayoutString()
         {
 

@@ -13,5 +13,9 @@ namespace ID_Office_360.src.Logging
         {
             errorCode = code;
         }
+
+        public IDO_ERROR(IDO_ERR_ENUM code) : this(code.ToString(), code)
+        {
+        }
     }
 }

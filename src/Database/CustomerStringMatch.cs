@@ -1,4 +1,4 @@
-namespace ID_Office_360.src.DataStructures
+namespace ID_Office_360.src.Database
 {
     /// <summary>
     /// A customer id with the id as the customer table holds it (the key may be text).
