@@ -90,6 +90,11 @@ namespace ID_Office_360
                 db.CreateSystemDatabase();
             if (!db.SystemTablesExist() || !db.isDBCompatible())
                 db.CreateSystemDatabaseTables();
+            if (!db.SystemTablesExist())
+            {
+                e.Result = false;
+                return;
+            }
 
             SystemConfiguration sysConfig = db.GetSystemConfiguration();
             db.GetMappingForSysCon(config.customerTable, ref sysConfig);
