@@ -64,45 +64,43 @@ namespace ID_Office_360
                 startWorker.RunWorkerAsync();
         }
 
-        /// <summary>
-        /// The start-up work; the result is true when the program can go on to the login.
-        /// </summary>
         private void StartWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            startWorker.ReportProgress(0, LocaleWrapper.GetMsg(localeComponent.Splash_LoadConfig));
+            e.Result = StartUp((percent, step) => startWorker.ReportProgress(percent, step));
+        }
+
+        /// <summary>
+        /// The start-up work, reporting each step: reads config.ini, creates or updates the system
+        /// database, loads the system configuration and the licence. False where no configuration or
+        /// database can be reached.
+        /// </summary>
+        public static bool StartUp(Action<int, string> progress)
+        {
+            progress(0, LocaleWrapper.GetMsg(localeComponent.Splash_LoadConfig));
             IDO360_DBConfig config = ConfigWrapper.GetConfigData(true);
             if (config == null)
-            {
-                e.Result = false;
-                return;
-            }
+                return false;
 
-            startWorker.ReportProgress(25, LocaleWrapper.GetMsg(localeComponent.Splash_LoadLanguageSettings));
+            progress(25, LocaleWrapper.GetMsg(localeComponent.Splash_LoadLanguageSettings));
 
-            startWorker.ReportProgress(50, LocaleWrapper.GetMsg(localeComponent.Splash_DatabaseConnection));
+            progress(50, LocaleWrapper.GetMsg(localeComponent.Splash_DatabaseConnection));
             DatabaseWrapper db = new DatabaseWrapper(config.systemDBConfig);
             if (!db.TryMasterConnection())
-            {
-                e.Result = false;
-                return;
-            }
+                return false;
             if (!db.DatabaseExists(config.systemDBConfig.dbName))
                 db.CreateSystemDatabase();
             if (!db.SystemTablesExist() || !db.isDBCompatible())
                 db.CreateSystemDatabaseTables();
             if (!db.SystemTablesExist())
-            {
-                e.Result = false;
-                return;
-            }
+                return false;
 
             SystemConfiguration sysConfig = db.GetSystemConfiguration();
             db.GetMappingForSysCon(config.customerTable, ref sysConfig);
             frmMainApp.SetSysConfig(sysConfig);
 
-            startWorker.ReportProgress(75, LocaleWrapper.GetMsg(localeComponent.Txt_License));
+            progress(75, LocaleWrapper.GetMsg(localeComponent.Txt_License));
             LicenseWrapper.InitLicense();
-            e.Result = true;
+            return true;
         }
 
         private void StartWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -1,5 +1,5 @@
 // Stand-in for the FastReport designer: a plain window that shows the layout's text; "Open" loads
-// an .frx file, "Save" hands the edited report to EnvironmentSettings.CustomSaveReport.
+// an .frx file, "Save as" writes one, "Save" hands the edited report to EnvironmentSettings.CustomSaveReport.
 using System;
 using System.Windows.Forms;
 
@@ -27,10 +27,12 @@ namespace FastReport
             var close = new Button { Text = "Close", Name = "btnClose" };
             var save = new Button { Text = "Save", Name = "btnSave" };
             var open = new Button { Text = "Open", Name = "btnOpen" };
+            var saveAs = new Button { Text = "Save as", Name = "btnSaveAs" };
+            saveAs.Click += (s, e) => { report.LoadFromString(layoutText.Text); EnvironmentSettings.RaiseSaveDialog(); };
             close.Click += (s, e) => Close();
             save.Click += (s, e) => Save();
             open.Click += (s, e) => Open();
-            buttons.Controls.AddRange(new Control[] { close, save, open });
+            buttons.Controls.AddRange(new Control[] { close, save, saveAs, open });
 
             Controls.Add(layoutText);
             Controls.Add(buttons);

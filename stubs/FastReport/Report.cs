@@ -318,6 +318,11 @@ namespace FastReport
             OpenDialog?.Invoke(null, args);
             return args;
         }
+
+        internal static void RaiseSaveDialog()
+        {
+            SaveDialog?.Invoke(null, new OpenSaveDialogEventArgs());
+        }
     }
 
     public class Config
