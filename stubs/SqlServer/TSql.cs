@@ -107,7 +107,7 @@ namespace SqlServer
         /// </summary>
         public static string Rewrite(string s)
         {
-            s = Regex.Replace(s, @"(?<![\w""])(?:""dbo""|dbo)\.", "", I);
+            s = Regex.Replace(s, @"(?<![\w""])(?:""dbo""|dbo|"""")\.", "", I);
             s = Regex.Replace(s, @"DATEADD\s*\(\s*SECOND\s*,\s*(-?\d+)\s*,\s*GETDATE\s*\(\s*\)\s*\)", "strftime('%Y-%m-%d %H:%M:%f','now','localtime','$1 seconds')", I);
             s = Regex.Replace(s, @"GETDATE\s*\(\s*\)", Now, I);
             s = Regex.Replace(s, @"^SELECT\s+TOP\s+(\d+)\s+(.*)$", "SELECT $2 LIMIT $1", I);
