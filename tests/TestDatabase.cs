@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
+using ID_Office_360.src;
 using ID_Office_360.src.Configuration;
+using ID_Office_360.src.Database;
 
 namespace ID_Office_360.Tests
 {
@@ -25,6 +28,45 @@ namespace ID_Office_360.Tests
                 "systemPort=" + port, "systemEncrypt=0", "systemUseWindowsAuth=0", "systemUser=sa", "systemPassword=" + password) + "\r\n");
             Properties.Settings.Default.ConfigFileLocation = dir;
             return ConfigWrapper.GetConfigData(true);
+        }
+
+        /// <summary>
+        /// A started system database with the customer table Customers (key ID) and its mapping, as
+        /// the connection dialog leaves them.
+        /// </summary>
+        public static IDO360_DBConfig UseWithCustomers(string name)
+        {
+            var config = Use(name);
+            frmSplashScreen.StartUp((p, t) => { });
+            new DatabaseWrapper(config.customerDBConfig).CreateNewTable("Customers", "ID");
+            var sys = frmMainApp.GetSysConfig();
+            sys.customerTable = "Customers";
+            sys.customerPrimaryKey = "ID";
+            var db = new DatabaseWrapper(config.systemDBConfig);
+            db.SaveCustomerMappingValues(sys);
+            sys = db.GetSystemConfiguration();
+            db.GetMappingForSysCon(config.customerTable, ref sys);
+            frmMainApp.SetSysConfig(sys);
+            return config;
+        }
+
+        /// <summary>
+        /// A new card holder saved as the edit view saves one: the customer row, then its system data.
+        /// </summary>
+        public static CCustomerData NewCustomer(IDO360_DBConfig config, string lastName, int cardType = 0, int cardId = 0)
+        {
+            var customerDB = new DatabaseWrapper(config.customerDBConfig);
+            var systemDB = new DatabaseWrapper(config.systemDBConfig);
+            var data = systemDB.InitCustomerDataObject(frmMainApp.GetSysConfig());
+            foreach (var field in customerDB.GetCustomerColumns("Customers").Where(f => f.name != "ID"))
+                data.customerDataList.Add(new CustomerDBData { column = field, value = field.name == "lastName" ? lastName : null });
+            if (cardId > 0)
+                DatabaseWrapper.SetCardId(cardId, ref data);
+            DatabaseWrapper.SetCardtype(cardType, ref data, "");
+            DatabaseWrapper.MapCustomerToSystemAtUpdate(ref data);
+            customerDB.CreateNewCustomerEntry(ref data);
+            systemDB.InsertCustomerSystemData(data, true);
+            return data;
         }
     }
 }

@@ -515,6 +515,8 @@ namespace ID_Office_360.src.Language
             { localeComponent.Desc_Data, new[] { "Daten", "Data", "Données", "Datos" } },
             { localeComponent.With, new[] { "Mit Wert", "With value", "Avec valeur", "Con valor" } },
             { localeComponent.Without, new[] { "Ohne", "Without", "Sans", "Sin" } },
+            { localeComponent.Reset, new[] { "Zurücksetzen", "Reset", "Réinitialiser", "Restablecer" } },
+            { localeComponent.Apply, new[] { "Anwenden", "Apply", "Appliquer", "Aplicar" } },
             { localeComponent.SpecificDate, new[] { "Bestimmtes Datum", "Specific date", "Date précise", "Fecha concreta" } },
             { localeComponent.Import_File, new[] { "Import-Datei", "Import file", "Fichier d'import", "Archivo de importación" } },
             { localeComponent.Import_PictureDir, new[] { "Bildverzeichnis", "Picture folder", "Dossier des photos", "Carpeta de fotos" } },
