@@ -16,7 +16,7 @@ trap 'kill $server 2>/dev/null; rm -rf "$data"' EXIT
 for _ in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$SQL_TEST_PORT) 2>/dev/null && break; sleep 0.2; done
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-run=(mono "$runner" tests/bin/Debug/net48/ID_Office_360.Tests.dll -parallel none)
+run=(mono "$runner" tests/bin/Debug/net48/ID_Office_360.Tests.dll -parallel none -noshadow)
 if [ -z "${DISPLAY:-}" ]; then run=(xvfb-run -a "${run[@]}"); fi
 out=$(mktemp)
 status=0
