@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Threading;
+using ID_Office_360.src.Configuration;
+using ID_Office_360.src.Database;
+using ID_Office_360.src.DataStructures;
+using ID_Office_360.src.Printing;
+using Xunit;
+
+namespace ID_Office_360.Tests
+{
+    /// <summary>
+    /// A print run as the program starts it, through MainThread, to a system printer (CUPS). It needs
+    /// the printer PDF (printer-driver-cups-pdf), which .ci/run sets up.
+    /// </summary>
+    public class PrintTests
+    {
+        public const string Layout =
+            "<?xml version=\"1.0\" encoding=\"utf-8\"?><Report><ReportPage Name=\"Page1\" PaperWidth=\"85.6\" PaperHeight=\"54\" LeftMargin=\"0\" TopMargin=\"0\" RightMargin=\"0\" BottomMargin=\"0\">" +
+            "<DataBand Name=\"Data1\" Width=\"323\" Height=\"204\"><TextObject Name=\"Text1\" Left=\"10\" Top=\"10\" Width=\"300\" Height=\"40\" Text=\"[LayoutData.lastName]\" Font=\"Arial, 16pt\"/></DataBand></ReportPage></Report>";
+
+        [Fact]
+        public void PrintingTwoCardHolders_MarksThemPrinted_AndSkipsOneWithoutCardType()
+        {
+            Assert.Contains("PDF", PrinterSettings.InstalledPrinters.Cast<string>());
+            var config = TestDatabase.UseWithCustomers("print");
+            var systemDB = new DatabaseWrapper(config.systemDBConfig);
+            frmMainApp.currentUser = systemDB.GetUser("admin");
+            var card = new IDO360_CardType { name = "Visitor", layoutFront = Layout, layoutBack = Layout, printFront = true, printBack = true };
+            systemDB.CreateNewCardType(ref card);
+            systemDB.UpdateCardTypeVersion(card);
+            var ids = new List<int>
+            {
+                TestDatabase.NewCustomer(config, "Ada", card.cardTypeId).primaryKeyValue,
+                TestDatabase.NewCustomer(config, "Bea", card.cardTypeId).primaryKeyValue,
+                TestDatabase.NewCustomer(config, "Cid").primaryKeyValue
+            };
+            new HardwareConfig().SaveHardwareSettings(new HardwareSettings { printerName = "PDF", printerType = (int)PrinterType.Windows_Printer });
+
+            string pdfs = System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            int before = System.IO.Directory.Exists(pdfs) ? System.IO.Directory.GetFiles(pdfs).Length : 0;
+            var statuses = new List<ThreadStatus>();
+            var run = new MainThread(new SynchronizationContext(), m => statuses.Add(((ThreadMessage)m).status), ids, null, IntPtr.Zero, false);
+            run.Start();
+            for (int i = 0; i < 600 && !run.IsStopped(); i++)
+                Thread.Sleep(100);
+
+            Assert.Equal(ThreadStatus.FINISHED, statuses.Last());
+            Assert.Equal(2, statuses.Count(s => s == ThreadStatus.PRINT_OK));
+            var printed = ids.Select(id =>
+            {
+                var data = systemDB.InitCustomerDataObject(frmMainApp.GetSysConfig());
+                data.primaryKeyValue = id;
+                systemDB.GetSystemEntryData(ref data);
+                return data.systemDataList.Single(s => s.column.systemField == ESystemField.sys_printedDate).value;
+            }).ToList();
+            Assert.NotNull(printed[0]);
+            Assert.NotNull(printed[1]);
+            Assert.Null(printed[2]);
+            for (int i = 0; i < 100 && (!System.IO.Directory.Exists(pdfs) || System.IO.Directory.GetFiles(pdfs).Length < before + 2); i++)
+                Thread.Sleep(100);
+            Assert.Equal(before + 2, System.IO.Directory.GetFiles(pdfs).Length);
+        }
+    }
+}
