@@ -1,19 +1,26 @@
 #!/usr/bin/env bash
-# Builds the program, its tests and the SQL Server stand-in, starts the stand-in on an empty data
-# folder, then runs the tests under Mono (under Xvfb where there is no display).
+# Builds the program, its tests and the server stand-ins, starts them (the SQL Server stand-in on an
+# empty data folder, the UniC10 service on a copy of its data file), then runs the tests under Mono (under Xvfb where there is no display).
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build tests/ID_Office_360.Tests.csproj -nologo -v q
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
+dotnet build stubs/UniC10Service/UniC10Service.csproj -nologo -v q
 
 export SQL_TEST_PORT=${SQL_TEST_PORT:-14331}
 export SQL_TEST_PASSWORD='Test-Pw1!'
 data=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --data "$data" --port "$SQL_TEST_PORT" --password "$SQL_TEST_PASSWORD" > "$data/server.log" 2>&1 &
 server=$!
-trap 'kill $server 2>/dev/null; rm -rf "$data"' EXIT
-for _ in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$SQL_TEST_PORT) 2>/dev/null && break; sleep 0.2; done
+export UNIC10_TEST_PORT=${UNIC10_TEST_PORT:-18734}
+cp stubs/UniC10Service/unic10.json "$data/unic10.json"
+mono stubs/UniC10Service/bin/Debug/net48/UniC10Service.exe --data "$data/unic10.json" --port "$UNIC10_TEST_PORT" > "$data/unic10.log" 2>&1 &
+unic10=$!
+trap 'kill $server $unic10 2>/dev/null; rm -rf "$data"' EXIT
+for port in $SQL_TEST_PORT $UNIC10_TEST_PORT; do
+  for _ in $(seq 1 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
+done
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 run=(mono "$runner" tests/bin/Debug/net48/ID_Office_360.Tests.dll -parallel none -noshadow)
