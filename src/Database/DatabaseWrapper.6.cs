@@ -919,13 +919,30 @@ namespace ID_Office_360.src.Database
 
         public Dictionary<int, string> GetUserActions()
         {
+            // The names come from the user-action rows in the current language.
+            Dictionary<int, string> names = new Dictionary<int, string>();
+            bool disconnect = !database.isConnected();
+            try
+            {
+                string column = "name_" + Language.LocaleWrapper.GetLanguage().ToString().ToLower();
+                if (disconnect)
+                    database.Connect();
+                foreach (List<object> row in database.Select($"SELECT {Col_UserAction.userActionId},{column} FROM {DB_Tables.IDO360_UserAction};"))
+                    names[Convert.ToInt32(row[0])] = row[1] as string;
+            }
+            catch (Exception)
+            {
+            }
+            if (disconnect)
+                database.Disconnect();
+
             Dictionary<int, string> actions = new Dictionary<int, string>();
             foreach (UserAction a in Enum.GetValues(typeof(UserAction)))
             {
                 // NONE is left out so only real actions are offered; keys are the enum values as
                 // ints.
                 if (a != UserAction.UNKNOWN)
-                    actions.Add((int)a, UserActionWrapper.GetDisplayValue(a));
+                    actions.Add((int)a, names.TryGetValue((int)a, out string name) && !string.IsNullOrEmpty(name) ? name : UserActionWrapper.GetDisplayValue(a));
             }
 
             return actions;

@@ -28,6 +28,7 @@ namespace ID_Office_360.src.Logging
         private DatabaseWrapper customerDB;
         private IDO360_DBConfig config;
         private List<IDO360_User> users = new List<IDO360_User>();
+        private Dictionary<int, string> actions = new Dictionary<int, string>();
         private List<ProtocolEntry> protocolEntries = new List<ProtocolEntry>();
         private List<object> columns = new List<object>();
 
@@ -75,6 +76,7 @@ namespace ID_Office_360.src.Logging
         private void InitWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             users = systemDB.GetUsers();
+            actions = systemDB.GetUserActions();
             protocolEntries = systemDB.SearchProtocolDetails(protocolId, customerId, frmMainApp.GetSysConfig().activeTableID)
                 .Select(id => systemDB.GetProtocolEntry(id)).ToList();
 
@@ -88,7 +90,9 @@ namespace ID_Office_360.src.Logging
             foreach (ProtocolEntry entry in protocolEntries)
             {
                 IDO360_User user = users.FirstOrDefault(u => u.userId == entry.userId);
-                int row = dgvProtocol.Rows.Add(entry.date.ToString(), UserActionWrapper.GetDisplayValue(entry.userAction),
+                string action;
+                actions.TryGetValue((int)entry.userAction, out action);
+                int row = dgvProtocol.Rows.Add(entry.date.ToString(), action ?? entry.userAction.ToString(),
                     user == null ? "" : user.userName, entry.cardtypeName ?? "");
                 dgvProtocol.Rows[row].Tag = entry;
             }

@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using ID_Office_360.src;
+using ID_Office_360.src.Database;
+using ID_Office_360.src.DataStructures;
+using Xunit;
+
+namespace ID_Office_360.Tests
+{
+    /// <summary>
+    /// The log: entries written by ProtocolWrapper, listed and filtered as the log and the history of a
+    /// card holder list them.
+    /// </summary>
+    public class ProtocolTests
+    {
+        [Fact]
+        public void TheLog_ListsNewestFirst_AndNarrowsByAction_CardTypeAndCardHolder()
+        {
+            var config = TestDatabase.UseWithCustomers("log");
+            var db = new DatabaseWrapper(config.systemDBConfig);
+            frmMainApp.currentUser = db.GetUser("admin");
+            var card = new IDO360_CardType { name = "Guest", layoutFront = "", layoutBack = "" };
+            db.CreateNewCardType(ref card);
+            var customer = TestDatabase.NewCustomer(config, "Ada", card.cardTypeId);
+            Assert.Equal(UserAction.CREATE_CARDTYPE, Wait(db, 1).Single().userAction);
+
+            ProtocolWrapper.CreateProtocolEntry(UserAction.CREATE, ProtocolDesc.None, "", 1, card.cardTypeId, customer);
+            Wait(db, 2);
+            ProtocolWrapper.CreateProtocolEntry(UserAction.EDIT, ProtocolDesc.None, "", 1, card.cardTypeId, customer);
+            Wait(db, 3);
+            ProtocolWrapper.CreateProtocolEntry(UserAction.LOGIN, ProtocolDesc.None);
+            var all = Wait(db, 4);
+
+            Assert.Equal("LOGIN,EDIT,CREATE,CREATE_CARDTYPE", string.Join(",", all.Select(e => e.userAction)));
+            Assert.Equal(all.Select(e => e.entryId).OrderByDescending(i => i), all.Select(e => e.entryId));
+            var byAction = Filter(db, new DbFilterElement { isProtocolFilter = true, customerColumn = new CustomerField { name = "userAction" }, filterType = DbFilterElementType.OTHER, condition = DbFilterCondition.VALUE, protocolValue = (int)UserAction.EDIT });
+            Assert.Equal(UserAction.EDIT, byAction.Single().userAction);
+            var byCardType = Filter(db, new DbFilterElement { isProtocolFilter = true, customerColumn = new CustomerField { name = RequiredCustomerFields.cardType.ToString() }, filterType = DbFilterElementType.OTHER, condition = DbFilterCondition.VALUE, protocolValue = card.cardTypeId });
+            Assert.Equal(3, byCardType.Count);
+            Assert.Equal(2, db.SearchProtocolDetails(0, customer.primaryKeyValue, frmMainApp.GetSysConfig().activeTableID).Count);
+        }
+
+        [Fact]
+        public void TheActionNames_ComeFromTheUserActionRows_InTheLanguageSet()
+        {
+            var config = TestDatabase.Use("actions");
+            Assert.True(frmSplashScreen.StartUp((p, t) => { }));
+            string saved = Properties.Settings.Default.ApplicationLanguage;
+            try
+            {
+                Properties.Settings.Default.ApplicationLanguage = "FR";
+                Assert.Equal("Modifier", new DatabaseWrapper(config.systemDBConfig).GetUserActions()[(int)UserAction.EDIT]);
+            }
+            finally
+            {
+                Properties.Settings.Default.ApplicationLanguage = saved;
+            }
+        }
+
+        private static List<ProtocolEntry> Filter(DatabaseWrapper db, DbFilterElement filter) =>
+            db.SearchPrototolEntries(new List<DbFilterElement> { filter }, new DbSearchRequest { searchTerm = "" });
+
+        private static List<ProtocolEntry> Wait(DatabaseWrapper db, int count)
+        {
+            List<ProtocolEntry> entries = null;
+            for (int i = 0; i < 100; i++)
+            {
+                entries = db.SearchPrototolEntries(new List<DbFilterElement>(), new DbSearchRequest { searchTerm = "" });
+                if (entries.Count >= count)
+                    break;
+                Thread.Sleep(100);
+            }
+            return entries;
+        }
+    }
+}
