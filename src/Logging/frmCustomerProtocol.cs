@@ -111,8 +111,8 @@ namespace ID_Office_360.src.Logging
             {
                 ProtocolEntry entry = (ProtocolEntry)dgvProtocol.SelectedRows[0].Tag;
                 IDO360_CardType card = systemDB.GetCardtype(entry.cardtype, true, entry.cardtypeVer, false);
-                pbFront.Image = Preview(card.layoutFront);
-                pbBack.Image = Preview(card.layoutBack);
+                pbFront.Image = Preview(card.layoutFront, columns);
+                pbBack.Image = Preview(card.layoutBack, columns);
             }
             catch (Exception)
             {
@@ -121,7 +121,10 @@ namespace ID_Office_360.src.Logging
             }
         }
 
-        private Image Preview(string layout)
+        /// <summary>
+        /// The card of a layout with sample values of the columns, rounded as the previews show it.
+        /// </summary>
+        internal static Image Preview(string layout, List<object> columns)
         {
             if (frmMainApp.useLayoutEditor)
             {

@@ -272,25 +272,14 @@ namespace ID_Office_360.src.Logging
                     return;
                 }
                 IDO360_CardType card = new DatabaseWrapper(config.systemDBConfig).GetCardtype(entry.cardtype, true, entry.cardtypeVer, false);
-                pbFront.Image = Preview(card.layoutFront);
-                pbBack.Image = Preview(card.layoutBack);
+                pbFront.Image = frmCustomerProtocol.Preview(card.layoutFront, columns);
+                pbBack.Image = frmCustomerProtocol.Preview(card.layoutBack, columns);
             }
             catch (Exception)
             {
                 pbFront.Image = null;
                 pbBack.Image = null;
             }
-        }
-
-        private Image Preview(string layout)
-        {
-            if (frmMainApp.useLayoutEditor)
-            {
-                Image img = string.IsNullOrEmpty(layout) ? Properties.Resources.blank_white : LayoutEditorWrapper.GetPreviewImage(layout, new List<VarFieldDesc>());
-                return RoundedImageWrapper.RoundCorners(img, 25, Color.White);
-            }
-            FastReportWrapper.InitDatatable(columns, layout ?? "", null);
-            return RoundedImageWrapper.RoundCorners(FastReportWrapper.GetPreview(), 10, Color.White);
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
