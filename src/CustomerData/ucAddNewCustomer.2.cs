@@ -271,7 +271,7 @@ namespace ID_Office_360.src.CustomerData
                 tempData.column = tempCol as SystemField;
                 if (tempData.column.systemField == ((SystemField)tempCol).systemField)
                 {
-                    if (
+                    if (tempData.column.systemField == ESystemField.sys_cardId ||
                         tempData.column.systemField == ESystemField.sys_emailAddr)
                     {
                         if (string.IsNullOrEmpty(val))
@@ -336,7 +336,7 @@ namespace ID_Office_360.src.CustomerData
                 {
                     if (((SystemDBData)this.savedCustomerData[i]).column.systemField == ((SystemField)tempCol).systemField)
                     {
-                        if (
+                        if (((SystemDBData)this.savedCustomerData[i]).column.systemField == ESystemField.sys_cardId ||
                         ((SystemDBData)this.savedCustomerData[i]).column.systemField == ESystemField.sys_emailAddr)
                         {
                             if (string.IsNullOrEmpty(val))
@@ -437,7 +437,7 @@ namespace ID_Office_360.src.CustomerData
                     {
                         if (((SystemDBData)this.savedCustomerData[i]).column.systemField == ((SystemField)tempCol).systemField)
                         {
-                            if (
+                            if (((SystemDBData)this.savedCustomerData[i]).column.systemField == ESystemField.sys_cardId ||
                                 ((SystemDBData)this.savedCustomerData[i]).column.systemField == ESystemField.sys_emailAddr)
                             {
                                 if (string.IsNullOrEmpty(val))
@@ -554,7 +554,7 @@ namespace ID_Office_360.src.CustomerData
                     txtBox.Tag = tempSysDB;
                     txtBox.InitCustomerControl(this);
                     txtBox.Enter += Box_Enter;
-                    if (
+                    if (tempSysDB.systemField == ESystemField.sys_cardId ||
                         tempSysDB.systemField == ESystemField.sys_emailAddr)
                     {
                         txtBox.Enabled = true;
@@ -698,7 +698,7 @@ namespace ID_Office_360.src.CustomerData
                             txtBox.Tag = tempSysDB;
                             txtBox.InitCustomerControl(this);
                             txtBox.Enter += Box_Enter;
-                            if (
+                            if (tempSysDB.systemField == ESystemField.sys_cardId ||
                                 tempSysDB.systemField == ESystemField.sys_emailAddr)
                             {
                                 txtBox.Enabled = true;
