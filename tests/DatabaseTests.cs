@@ -53,6 +53,22 @@ namespace ID_Office_360.Tests
         }
 
         [Fact]
+        public void ACardTypesNewLayout_IsANewVersion_AndTheOldVersionStaysReadable()
+        {
+            var card = new IDO360_CardType { name = "Visitor", layoutFront = "<Report>0</Report>", layoutBack = "" };
+            db.CreateNewCardType(ref card);
+            db.UpdateCardTypeVersion(card);
+            card.layoutFront = "<Report>1</Report>";
+            card.versionNumber = 1;
+            db.UpdateCardtype(card);
+            db.UpdateCardTypeVersion(card);
+
+            Assert.Equal(1, db.GetCardtypeVersion(card.cardTypeId));
+            Assert.Equal("<Report>1</Report>", db.GetCardtype(card.cardTypeId).layoutFront);
+            Assert.Equal("<Report>0</Report>", db.GetCardtype(card.cardTypeId, true, 0).layoutFront);
+        }
+
+        [Fact]
         public void CardNumbers_CountPerCardType()
         {
             var config = TestDatabase.UseWithCustomers("cardids");
