@@ -460,9 +460,11 @@ namespace ID_Office_360.src.CustomerData
 
             foreach (SystemField sysField in sysFields)
             {
-                // Only these two system fields can be filled from the file.
+                // Only these four system fields can be filled from the file.
                 switch (sysField.systemField)
                 {
+                    case ESystemField.sys_cardType:
+                    case ESystemField.sys_picture:
                     case ESystemField.sys_cardId:
                     case ESystemField.sys_emailAddr:
                         {
