@@ -96,6 +96,10 @@ namespace ID_Office_360.src.CustomElements
         {
             tbText.UseSystemPasswordChar = true;
         }
+        public void SetReadOnly()
+        {
+            tbText.ReadOnly = true;
+        }
 
         public void SetHint(string hint)
         {
