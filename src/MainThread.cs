@@ -78,20 +78,7 @@ namespace ID_Office_360
 
         public void Start()
         {
-            // An error of the encoder plugin or the web service that Execute does not catch ends the
-            // job with its message instead of the process.
-            thread = new Thread(() =>
-            {
-                try
-                {
-                    Execute();
-                }
-                catch (Exception ex)
-                {
-                    myPrinter.DisconnectPrinter();
-                    SendMsgToUI(ex is src.Logging.IDO_ERROR ? ThreadStatus.ENCODER_CONNECTION_FAIL : ThreadStatus.ERR_WEBSERVICE);
-                }
-            });
+            thread = new Thread(new ThreadStart(Execute));
             thread.Start();
         }
 

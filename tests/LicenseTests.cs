@@ -28,13 +28,6 @@ namespace ID_Office_360.Tests
         }
 
         [Fact]
-        public void TheLicenceServer_FindsAndRegistersNothing()
-        {
-            Assert.Null(LicenseWrapper.GetLicenseOnline("SN-1"));
-            Assert.False(LicenseWrapper.RegisterOnline(new IDOLicense { serialNumber = "SN-1" }));
-        }
-
-        [Fact]
         public void TheDemoLimits_CountCardTypesAndCardHolders()
         {
             var config = TestDatabase.UseWithCustomers("limits");

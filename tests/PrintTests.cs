@@ -39,7 +39,7 @@ namespace ID_Office_360.Tests
             };
             new HardwareConfig().SaveHardwareSettings(new HardwareSettings { printerName = "PDF", printerType = (int)PrinterType.Windows_Printer });
 
-            string pdfs = System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            string pdfs = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             int before = System.IO.Directory.Exists(pdfs) ? System.IO.Directory.GetFiles(pdfs).Length : 0;
             var statuses = new List<ThreadStatus>();
             var run = new MainThread(new SynchronizationContext(), m => statuses.Add(((ThreadMessage)m).status), ids, null, IntPtr.Zero, false);

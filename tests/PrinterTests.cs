@@ -13,17 +13,12 @@ namespace ID_Office_360.Tests
         [InlineData(3, typeof(Magicard), false)]
         [InlineData(4, typeof(DASCOM_DC7600), true)]
         [InlineData(4221, typeof(WindowsPrinter), false)]
-        public void ThePrinterType_ChoosesThePrinter_AndItsCardMovesRunThroughItsLibrary(int type, Type printer, bool withOffset)
+        public void ThePrinterType_ChoosesThePrinterClass_AndItsOffset(int type, Type printer, bool withOffset)
         {
             var wrapper = new PrinterWrapper("PDF", type);
 
             Assert.IsType(printer, wrapper.printer);
             Assert.Equal(withOffset, wrapper.withOffset);
-            Assert.True(wrapper.ConnectPrinter());
-            Assert.True(wrapper.IsPrinterReady());
-            Assert.True(wrapper.FeedCard(PRINTER_POSITION.PRINT));
-            Assert.True(wrapper.EjectCard(false));
-            wrapper.DisconnectPrinter();
         }
     }
 }

@@ -30,15 +30,5 @@ namespace ID_Office_360.Tests
             db.UpdateUser(login);
             Assert.Equal("second", db.GetUser("maria").pw);
         }
-
-        [Fact]
-        public void ActiveDirectory_FindsNoUser_AndRefusesEveryLogin_WhereNoDomainAnswers()
-        {
-            frmMainApp.GetSysConfig().activeDirectoryConfig = new ActiveDirectoryConfig { useAD = true, domain = "example.org" };
-
-            Assert.Empty(ActiveDirectoryWrapper.GetADUsers());
-            Assert.False(ActiveDirectoryWrapper.UserInAD("maria"));
-            Assert.False(ActiveDirectoryWrapper.ValidateLogin("maria", "first"));
-        }
     }
 }

@@ -73,41 +73,24 @@ namespace ID_Office_360.src.CustomElements
         }
 
         /// <summary>
-        /// Tells the subscriber the entries of the current page.
+        /// Tells the subscriber the entries of the current page: the card-type tiles take the index of
+        /// the last entry, the lists take the index after it.
         /// </summary>
         public void SendPageUpdate()
         {
-            var (from, to) = PageBounds(subscriber, currentPage, stepsPerPage, total);
+            int from = (currentPage - 1) * stepsPerPage;
+            int to = from + stepsPerPage;
             switch (subscriber)
             {
                 case SUBSCRIBER.CARD_CARDS:
-                    (master as ucCardtypesCards)?.PAGE_CHANGED(from, to);
+                    (master as ucCardtypesCards)?.PAGE_CHANGED(from, Math.Min(to, total) - 1);
                     break;
                 case SUBSCRIBER.CUSTOMER_DATA:
                     (master as ucCustomerData)?.PAGE_CHANGED(from, to);
                     break;
                 case SUBSCRIBER.PROTOCOL:
-                    (master as ucProtocol)?.PAGE_CHANGED(from, to);
+                    (master as ucProtocol)?.PAGE_CHANGED(from, Math.Min(to, total));
                     break;
-            }
-        }
-
-        /// <summary>
-        /// The entries of a page (from 1) as its subscriber takes them: the card-type tiles the index of
-        /// the last entry, the lists the index after it.
-        /// </summary>
-        internal static (int from, int to) PageBounds(SUBSCRIBER subscriber, int page, int stepsPerPage, int total)
-        {
-            int from = (page - 1) * stepsPerPage;
-            int to = from + stepsPerPage;
-            switch (subscriber)
-            {
-                case SUBSCRIBER.CARD_CARDS:
-                    return (from, Math.Min(to, total) - 1);
-                case SUBSCRIBER.PROTOCOL:
-                    return (from, Math.Min(to, total));
-                default:
-                    return (from, to);
             }
         }
         #endregion

@@ -1,3 +1,5 @@
+// Stand-in for the camera and image-processing tool (a device program these machines lack): the
+// picture capture is a file dialog and a crop.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -1,3 +1,5 @@
+// Stand-in for the Signotec signature pad (a device these machines lack): the signature is written
+// with the mouse on a canvas.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -1,3 +1,4 @@
+// Part of the SQL Server stand-in (stubs/SqlServer).
 // Runs one rewritten statement on SQLite and types its result columns as SQL Server would.
 using System.Globalization;
 using System.Text;

@@ -1,3 +1,4 @@
+// Part of the SQL Server stand-in (stubs/SqlServer).
 // The T-SQL that the program sends and SQLite does not take, rewritten for SQLite: only the
 // constructs the program uses.
 using System.Text;

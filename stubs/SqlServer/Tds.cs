@@ -1,3 +1,4 @@
+// Part of the SQL Server stand-in (stubs/SqlServer).
 // TDS 7.4 framing and tokens of the SQL Server stand-in: what Mono's SqlClient sends and expects.
 using System.Net.Sockets;
 using System.Text;
