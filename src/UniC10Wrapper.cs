@@ -68,7 +68,7 @@ namespace ID_Office_360
                 client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
                 // Any completed round trip counts as success. The returned user is ignored, so a
                 // missing "admin" user still passes the test as long as no exception is thrown.
-                client.GetUser("admin");
+                Call(() => client.GetUser("admin"));
                 client.Close();
             }
             catch (Exception)
@@ -93,7 +93,7 @@ namespace ID_Office_360
                 int RowCounter;
                 // The protocol rows and row counter returned by the service are discarded. Success
                 // only means no exception was thrown.
-                client.SaveCardToProtocol(cards.ToArray(), CodingBatchID, CodedByUser, assemblyVersion, "", "", out protokollZeilen, out RowCounter);
+                Call(() => client.SaveCardToProtocol(cards.ToArray(), CodingBatchID, CodedByUser, assemblyVersion, "", "", out protokollZeilen, out RowCounter));
 
                 client.Close();
             }
@@ -113,7 +113,7 @@ namespace ID_Office_360
             try
             {
                 client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
-                user = client.GetUser(name);
+                Call(() => user = client.GetUser(name));
                 client.Close();
             }
             catch (Exception)
@@ -130,7 +130,7 @@ namespace ID_Office_360
             try
             {
                 client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
-                userNames = client.GetUserNames().ToList();
+                Call(() => userNames = client.GetUserNames().ToList());
                 client.Close();
             }
             catch (Exception)
@@ -178,11 +178,11 @@ namespace ID_Office_360
                 // type.
                 if (userId != 0)
                 {
-                    customers = client.GetCustomersByUser(transponderType, userId).ToList();
+                    Call(() => customers = client.GetCustomersByUser(transponderType, userId).ToList());
                 }
                 else
                 {
-                    customers = client.GetCustomers(transponderType).ToList();
+                    Call(() => customers = client.GetCustomers(transponderType).ToList());
                 }
 
                 client.Close();
@@ -201,7 +201,7 @@ namespace ID_Office_360
             try
             {
                 client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
-                selectedCommission = client.GetCommission(commission.commissionID, commission.customerID, commission.customerName);
+                Call(() => selectedCommission = client.GetCommission(commission.commissionID, commission.customerID, commission.customerName));
                 client.Close();
             }
             catch (Exception)
@@ -218,7 +218,7 @@ namespace ID_Office_360
             try
             {
                 client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
-                commissions = client.GetCommissions(commission).ToList();
+                Call(() => commissions = client.GetCommissions(commission).ToList());
                 client.Close();
             }
             catch (Exception)
@@ -242,7 +242,7 @@ namespace ID_Office_360
             try
             {
                 client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
-                protocolSelection = client.GetProtocolSelection(selectedCommission).ToList();
+                Call(() => protocolSelection = client.GetProtocolSelection(selectedCommission).ToList());
                 client.Close();
                 // Each detail call opens its own client, so a failure partway through leaves the
                 // earlier entries already filled in and the later ones as the selection returned
@@ -251,7 +251,7 @@ namespace ID_Office_360
                 {
                     client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
                     var selection = protocolSelection[i];
-                    client.GetProtocolDetailWithoutCounter(ref selection, commissionIDs.ToArray());
+                    Call(() => client.GetProtocolDetailWithoutCounter(ref selection, commissionIDs.ToArray()));
                     protocolSelection[i] = selection;
                     client.Close();
                 }
@@ -290,13 +290,13 @@ namespace ID_Office_360
             try
             {
                 client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
-                protocolSelection = client.GetProtocolSelection(selectedCommission).ToList();
+                Call(() => protocolSelection = client.GetProtocolSelection(selectedCommission).ToList());
                 client.Close();
                 for (int i = 0; i < protocolSelection.Count; i++)
                 {
                     client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
                     var selection = protocolSelection[i];
-                    client.GetProtocolDetailWithoutCounter(ref selection, commissionIDs.ToArray());
+                    Call(() => client.GetProtocolDetailWithoutCounter(ref selection, commissionIDs.ToArray()));
                     protocolSelection[i] = selection;
                     client.Close();
                 }
@@ -329,7 +329,7 @@ namespace ID_Office_360
                     // The created protocol is returned through the ref argument. codingBatchID is
                     // only read after the call returns normally, so a failure leaves codingBatchId
                     // at 0.
-                    client.CreateNewProtocol(batchName, SelectedCommVersion, commissionVersions.ToArray(), ref protocolSel);
+                    Call(() => client.CreateNewProtocol(batchName, SelectedCommVersion, commissionVersions.ToArray(), ref protocolSel));
                     client.Close();
                     codingBatchId = (int)protocolSel.codingBatchID;
                 }
@@ -342,5 +342,17 @@ namespace ID_Office_360
             return codingBatchId;
         }
         #endregion public methods
+
+        #region private methods
+
+        /// <summary>
+        /// Runs a service call on a pool thread, without the caller's SynchronizationContext: under
+        /// Mono a call made on the UI thread with WinForms' context does not return.
+        /// </summary>
+        private static void Call(Action call)
+        {
+            System.Threading.Tasks.Task.Run(call).Wait();
+        }
+        #endregion private methods
     }
 }

@@ -20,7 +20,7 @@ namespace ID_Office_360.Tests
         }
 
         [Fact]
-        public void GetVarDataAndTranstype_ReadsTheTransponderTypeAndTheVariableAreasOfAMask()
+        public void GetVarDataAndTranstype_ReadsTheTransponderTypeAndTheVariableAreasOfAMask_OnceEach()
         {
             var settings = new CodingSettings
             {
@@ -28,6 +28,7 @@ namespace ID_Office_360.Tests
                             "<VarData Area=\"Name\" Type=\"ASCII\" Max=\"20\"/><VarData Area=\"Pin\" Type=\"BCD\" Max=\"4\"/></Commission>"
             };
 
+            ENCODER.GetVarDataAndTranstype(ref settings);
             ENCODER.GetVarDataAndTranstype(ref settings);
 
             Assert.Equal("MifareClassic1k", settings.transponderType);

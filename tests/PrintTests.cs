@@ -6,7 +6,9 @@ using System.Threading;
 using ID_Office_360.src.Configuration;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.DataStructures;
+using ID_Office_360.src.Licensing;
 using ID_Office_360.src.Printing;
+using LicenseLib;
 using Xunit;
 
 namespace ID_Office_360.Tests
@@ -62,6 +64,53 @@ namespace ID_Office_360.Tests
             for (int i = 0; i < 100 && (!System.IO.Directory.Exists(pdfs) || System.IO.Directory.GetFiles(pdfs).Length < before + 2); i++)
                 Thread.Sleep(100);
             Assert.Equal(before + 2, System.IO.Directory.GetFiles(pdfs).Length);
+        }
+
+        [Fact]
+        public void CodingTwoCardHolders_FromACodingFile_StoresEachItsOwnChip()
+        {
+            var config = TestDatabase.UseWithCustomers("code");
+            var systemDB = new DatabaseWrapper(config.systemDBConfig);
+            frmMainApp.currentUser = systemDB.GetUser("admin");
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ido-masks-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "staff.xml"), "<Commission TransponderType=\"MifareClassic1k\"><VarData Area=\"Name\" Type=\"ASCII\" Max=\"20\"/></Commission>");
+            frmMainApp.GetSysConfig().codingSourceFolder = folder;
+            var file = new CodingFile { fileName = "staff.xml" };
+            file.codingFields.Add(new CodingField { areaName = "Name", useDbColumn = true, value = "lastName" });
+            var card = new IDO360_CardType { name = "Staff", layoutFront = "", layoutBack = "", code = true };
+            card.codingFiles.Add(file);
+            systemDB.CreateNewCardType(ref card);
+            var ids = new List<int> { TestDatabase.NewCustomer(config, "Ada", card.cardTypeId, 7).primaryKeyValue, TestDatabase.NewCustomer(config, "Bea", card.cardTypeId, 8).primaryKeyValue };
+            new HardwareConfig().SaveHardwareSettings(new HardwareSettings { printerName = "PDF", encoderName = "UniC10 Reader", encoderComport = "/dev/ttyS0" });
+
+            // The coding licence is the test's own: the run begins behind the licence check.
+            LicenseWrapper.foundLicense = new IDOLicense { type = SoftwareType.Concurrent, options = { new LicenseOption { option = IDOS_Option.UniC10_Plugin, isActive = true } } };
+            var statuses = new List<ThreadStatus>();
+            try
+            {
+                var run = new MainThread(new SynchronizationContext(), m => statuses.Add(((ThreadMessage)m).status), ids, card, IntPtr.Zero, false);
+                run.Start();
+                for (int i = 0; i < 300 && !run.IsStopped(); i++)
+                    Thread.Sleep(100);
+            }
+            finally
+            {
+                LicenseWrapper.foundLicense = null;
+            }
+
+            Assert.Equal(ThreadStatus.FINISHED, statuses.Last());
+            Assert.Equal(2, statuses.Count(s => s == ThreadStatus.CODING_OK));
+            Assert.Single(file.codingSettings.varDataFields);
+            var uids = ids.Select(id =>
+            {
+                var data = systemDB.InitCustomerDataObject(frmMainApp.GetSysConfig());
+                data.primaryKeyValue = id;
+                systemDB.GetSystemEntryData(ref data);
+                return (string)data.systemDataList.Single(s => s.column.systemField == ESystemField.sys_uid1).value;
+            }).ToList();
+            Assert.All(uids, uid => Assert.False(string.IsNullOrEmpty(uid)));
+            Assert.NotEqual(uids[0], uids[1]);
         }
     }
 }

@@ -199,9 +199,9 @@ namespace ID_Office_360.src.Cardtypes
 
                 foreach (string fileString in filesInDirectory)
                 {
-                    // GetFiles returns full paths, so only the part after the last backslash is
-                    // kept, e.g. "specs\a.xml" gives "a.xml". Extension checks ignore case.
-                    string fileName = fileString.Split('\\').ToList().Last();
+                    // GetFiles returns full paths, so only the file name is kept, e.g.
+                    // "specs\a.xml" gives "a.xml". Extension checks ignore case.
+                    string fileName = System.IO.Path.GetFileName(fileString);
                     if (fileName.ToLower().EndsWith(".xml"))
                     {
 
@@ -228,7 +228,7 @@ namespace ID_Office_360.src.Cardtypes
 
                 foreach (string fileString in filesInDirectory)
                 {
-                    string fileName = fileString.Split('\\').ToList().Last();
+                    string fileName = System.IO.Path.GetFileName(fileString);
                     if (fileName.ToLower().EndsWith(".cdf"))
                     {
                         cdfNames.Add(fileName);

@@ -22,6 +22,7 @@ namespace ID_Office_360.src.Configuration
                 if (!File.Exists(sHardwareFile))
                 {
                     HardwareSettings config = new HardwareSettings();
+                    Directory.CreateDirectory(Path.GetDirectoryName(sHardwareFile));
                     File.Create(sHardwareFile).Close();
                     File.WriteAllText(sHardwareFile, JsonConvert.SerializeObject(config) ?? "");
                 }
@@ -36,6 +37,7 @@ namespace ID_Office_360.src.Configuration
 
             try
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(sHardwareFile));
                 File.WriteAllText(sHardwareFile, data);
             }
             catch (Exception)

@@ -386,6 +386,7 @@ namespace ID_Office_360.src.Configuration
                 // A failed write is only logged, and the caller is not told.
                 try
                 {
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
                     File.WriteAllText(path, text, System.Text.Encoding.UTF8);
                 }
                 catch (Exception ex)

@@ -287,11 +287,10 @@ namespace ID_Office_360.src.Encoding
             byte encoderPort = 0;
             if (!String.IsNullOrEmpty(settings.encoderComPort))
             {
-                // Strips the first three characters, the "COM" prefix. For example, "COM12"
-                // becomes port 12. A number above 255 makes Convert.ToByte throw
-                // OverflowException, and a prefix of a different length makes the conversion throw
-                // FormatException.
-                encoderPort = Convert.ToByte(settings.encoderComPort.Remove(0, 3));
+                // Takes the number at the end of the port name. For example, "COM12" becomes port
+                // 12 and "/dev/ttyS0" port 0. A number above 255 makes Convert.ToByte throw
+                // OverflowException, and a name without a number makes it throw FormatException.
+                encoderPort = Convert.ToByte(System.Text.RegularExpressions.Regex.Match(settings.encoderComPort, @"\d+$").Value);
             }
             string readerName = settings.encoderName;
             IntPtr encoderNamePtr = Marshal.StringToHGlobalUni(readerName);
@@ -531,6 +530,7 @@ namespace ID_Office_360.src.Encoding
                     // Each field is split on char 3 as area name, input type and maximum value. A
                     // field with fewer than three parts throws IndexOutOfRangeException.
                     string[] TbufferVDvarFields = TbufferVDstr.Split((char)2);
+                    commission.varDataFields.Clear();
                     foreach (string TbufferVDvarField in TbufferVDvarFields)
                     {
                         if (!String.IsNullOrEmpty(TbufferVDvarField))
@@ -557,8 +557,6 @@ namespace ID_Office_360.src.Encoding
                             // For DEC fields this is the largest allowed number. For BCD fields it
                             // is the required digit count, as IsVarDataInputValid shows.
                             newInput.maxValue = variableField[2];
-                            // Fields are appended, so calling this twice on the same settings
-                            // duplicates the fields.
                             commission.varDataFields.Add(newInput);
                         }
                     }

@@ -210,10 +210,13 @@ namespace FastReport
         }
 
         /// <summary>
-        /// Prints every page as one job, one sheet a page, to the printer of the settings.
+        /// Prints every page as one job, one sheet a page, to the printer of the settings; a printer
+        /// that is not installed fails as .NET's PrintDocument does.
         /// </summary>
         public void PrintPrepared(PrinterSettings settings)
         {
+            if (!settings.IsValid)
+                throw new InvalidPrinterException(settings);
             int next = 0;
             using (var doc = new PrintDocument())
             {

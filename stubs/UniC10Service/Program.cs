@@ -37,7 +37,7 @@ namespace UniC10Service
         public string name;
         public int transponderId;
         public string transType;
-        public uint commissionState = 1;
+        public uint commissionState = 0;
         public string commissionLink = "";
         public uint commissionVersionID;
         public string xmlFile;
