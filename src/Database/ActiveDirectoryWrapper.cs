@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.DirectoryServices.AccountManagement;
 using System.Linq;
+using System.Text.RegularExpressions;
 using ID_Office_360.src.Encrypting;
 
 namespace ID_Office_360.src.Database
@@ -19,7 +20,23 @@ namespace ID_Office_360.src.Database
         }
 
         /// <summary>
-        /// The account names of the domain's users; empty where the domain cannot be reached.
+        /// True where no group filter is stored, or the user is a member of the group of the filter
+        /// (memberOf=distinguished name), as frmAdBrowser builds it.
+        /// </summary>
+        private static bool InFilterGroup(PrincipalContext context, string userName)
+        {
+            string filter = frmMainApp.GetSysConfig().activeDirectoryConfig.groupFilter;
+            if (string.IsNullOrEmpty(filter))
+                return true;
+            string groupName = Regex.Match(filter, @"memberOf=([^)]*)", RegexOptions.IgnoreCase).Groups[1].Value;
+            UserPrincipal user = UserPrincipal.FindByIdentity(context, userName);
+            GroupPrincipal group = GroupPrincipal.FindByIdentity(context, IdentityType.DistinguishedName, groupName);
+            return user != null && group != null && user.IsMemberOf(group);
+        }
+
+        /// <summary>
+        /// The account names of the domain's users that pass the group filter; empty where the domain
+        /// cannot be reached.
         /// </summary>
         public static List<string> GetADUsers()
         {
@@ -28,7 +45,7 @@ namespace ID_Office_360.src.Database
                 using (var context = OpenDomain())
                 using (var searcher = new PrincipalSearcher(new UserPrincipal(context)))
                 {
-                    return searcher.FindAll().Select(u => u.SamAccountName).Where(n => !string.IsNullOrEmpty(n)).ToList();
+                    return searcher.FindAll().Select(u => u.SamAccountName).Where(n => !string.IsNullOrEmpty(n) && InFilterGroup(context, n)).ToList();
                 }
             }
             catch (Exception)
@@ -52,7 +69,7 @@ namespace ID_Office_360.src.Database
             try
             {
                 using (var context = OpenDomain())
-                    return UserPrincipal.FindByIdentity(context, userName) != null;
+                    return UserPrincipal.FindByIdentity(context, userName) != null && InFilterGroup(context, userName);
             }
             catch (Exception)
             {
@@ -65,7 +82,7 @@ namespace ID_Office_360.src.Database
             try
             {
                 using (var context = OpenDomain())
-                    return context.ValidateCredentials(userName, password);
+                    return context.ValidateCredentials(userName, password) && InFilterGroup(context, userName);
             }
             catch (Exception)
             {

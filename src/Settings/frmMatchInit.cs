@@ -25,7 +25,10 @@ namespace ID_Office_360.src.Settings
         private void frmMatchInit_Shown(object sender, EventArgs e)
         {
             List<CustomerStringMatch> matches = new List<CustomerStringMatch>();
-            progress.Maximum = Math.Max(1, new DatabaseWrapper(ConfigWrapper.GetConfigData(false).customerDBConfig).GetAllCustomerIDs(frmMainApp.GetSysConfig(), ref matches).Count);
+            DatabaseWrapper customerDB = new DatabaseWrapper(ConfigWrapper.GetConfigData(false).customerDBConfig);
+            customerDB.Connect();
+            progress.Maximum = Math.Max(1, customerDB.GetAllCustomerIDs(frmMainApp.GetSysConfig(), ref matches).Count);
+            customerDB.Disconnect();
             matchThread = new MyThread(SynchronizationContext.Current, new SendOrPostCallback(ProcessMatch));
             matchThread.Start();
         }

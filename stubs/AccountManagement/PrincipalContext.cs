@@ -11,6 +11,12 @@ namespace System.DirectoryServices.AccountManagement
         Domain
     }
 
+    public enum IdentityType
+    {
+        SamAccountName,
+        DistinguishedName
+    }
+
     public class PrincipalContext : IDisposable
     {
         public PrincipalContext(ContextType type, string name, string userName, string password)
@@ -47,6 +53,19 @@ namespace System.DirectoryServices.AccountManagement
         public string SamAccountName { get; set; }
 
         public static UserPrincipal FindByIdentity(PrincipalContext context, string identityValue)
+        {
+            return null;
+        }
+
+        public bool IsMemberOf(GroupPrincipal group)
+        {
+            return false;
+        }
+    }
+
+    public class GroupPrincipal
+    {
+        public static GroupPrincipal FindByIdentity(PrincipalContext context, IdentityType identityType, string identityValue)
         {
             return null;
         }
