@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using ID_Office_360.src;
+using ID_Office_360.src.CustomElements;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.DataStructures;
+using ID_Office_360.src.Logging;
 using Xunit;
 
 namespace ID_Office_360.Tests
@@ -39,6 +42,37 @@ namespace ID_Office_360.Tests
             var byCardType = Filter(db, new DbFilterElement { isProtocolFilter = true, customerColumn = new CustomerField { name = RequiredCustomerFields.cardType.ToString() }, filterType = DbFilterElementType.OTHER, condition = DbFilterCondition.VALUE, protocolValue = card.cardTypeId });
             Assert.Equal(3, byCardType.Count);
             Assert.Equal(2, db.SearchProtocolDetails(0, customer.primaryKeyValue, frmMainApp.GetSysConfig().activeTableID).Count);
+        }
+
+        [Fact]
+        public void TheLogOfACardType_ShowsItsChip_AndResetListsEveryEntryAgain()
+        {
+            var config = TestDatabase.UseWithCustomers("logchip");
+            var db = new DatabaseWrapper(config.systemDBConfig);
+            frmMainApp.currentUser = db.GetUser("admin");
+            var card = new IDO360_CardType { name = "Guest", layoutFront = "", layoutBack = "" };
+            db.CreateNewCardType(ref card);
+            Wait(db, 1);
+            ProtocolWrapper.CreateProtocolEntry(UserAction.LOGIN, ProtocolDesc.None);
+            Wait(db, 2);
+
+            Ui.Run(() =>
+            {
+                var log = new ucProtocol();
+                var form = Ui.Show(log);
+                log.InitComponent(card.cardTypeId);
+                log.LoadConfiguration(new frmMainApp());
+                var grid = Ui.Find<DataGridView>(log, "dgvProtocol");
+                var chips = Ui.Find<FlowLayoutPanel>(log, "flowChips");
+                Ui.WaitFor(() => grid.Rows.Count == 1);
+                Assert.EndsWith(": Guest", ((ucFilterChip)chips.Controls.Cast<Control>().Single()).GetText());
+
+                Ui.Find<Button>(log, "btnReset").PerformClick();
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Empty(chips.Controls);
+                log.StopThreadCompletely();
+                form.Close();
+            });
         }
 
         [Fact]

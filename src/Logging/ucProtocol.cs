@@ -94,12 +94,15 @@ namespace ID_Office_360.src.Logging
         }
 
         /// <summary>
-        /// Removes the filter of a chip and lists again.
+        /// Removes the filter of a chip and lists again; the chip after the filter elements' is the
+        /// card type's.
         /// </summary>
         public void FilterClickedForDelete(int filterID)
         {
             if (filterID >= 0 && filterID < filterElements.Count)
                 filterElements[filterID].ResetSelection();
+            else if (filterID == filterElements.Count)
+                cardtypeID = 0;
             LoadEntries();
         }
 
@@ -201,7 +204,7 @@ namespace ID_Office_360.src.Logging
         }
 
         /// <summary>
-        /// One chip for each set filter; its id is the index of its filter.
+        /// One chip for each set filter, the card type's last; its id is the index of its filter.
         /// </summary>
         private void ShowChips()
         {
@@ -235,6 +238,12 @@ namespace ID_Office_360.src.Logging
                 }
                 ucFilterChip chip = new ucFilterChip(this, i);
                 chip.SetText((string.IsNullOrEmpty(filter.customerColumn.localeName) ? filter.customerColumn.name : filter.customerColumn.localeName) + ": " + value);
+                flowChips.Controls.Add(chip);
+            }
+            if (cardtypeID > 0)
+            {
+                ucFilterChip chip = new ucFilterChip(this, filterElements.Count, cardtypeID);
+                chip.SetText(LocaleWrapper.GetMsg(localeComponent.Txt_Cardtype) + ": " + new DatabaseWrapper(config.systemDBConfig).GetCardtypeName(cardtypeID));
                 flowChips.Controls.Add(chip);
             }
         }
@@ -296,6 +305,7 @@ namespace ID_Office_360.src.Logging
         {
             foreach (ucFilterElement element in filterElements)
                 element.ResetSelection();
+            cardtypeID = 0;
             LoadEntries();
         }
 

@@ -147,7 +147,7 @@ namespace SqlServer
                 string name = batch.Literal(m.Groups[1].Value);
                 var result = Table(new[] { ("database_id", SqlType.Int) });
                 if (Program.DatabaseExists(name))
-                    result.Rows.Add(new object[] { DatabaseNames().IndexOf(name.ToLowerInvariant()) + 1 });
+                    result.Rows.Add(new object[] { DatabaseNames().FindIndex(n => n.Equals(name, StringComparison.OrdinalIgnoreCase)) + 1 });
                 result.Count = result.Rows.Count;
                 return result;
             }
@@ -215,7 +215,7 @@ namespace SqlServer
 
             statement = TSql.Rewrite(statement);
 
-            // CREATE TABLE with an IDENTITY column: the column is filled from the rowid
+            // CREATE TABLE with an IDENTITY column: the column is filled from a sequence of its own
             if (Regex.IsMatch(statement, @"^CREATE\s+TABLE\s", I))
             {
                 var identity = TSql.Identity(statement);
@@ -224,16 +224,21 @@ namespace SqlServer
                     statement = statement.Substring(0, identity.Index) + identity.Groups[1].Value + " " + identity.Groups[2].Value + " PRIMARY KEY" + statement.Substring(identity.Index + identity.Length);
                 var result = Execute(statement);
                 if (identity.Success)
+                {
+                    Execute($"DROP TABLE IF EXISTS {Batch.Quote("__seq_" + table)}");
                     CreateIdentity(table, identity.Groups[1].Value.Trim('"'));
+                }
                 return result;
             }
 
-            // OUTPUT INSERTED.col: RETURNING, the identity from the rowid
+            // OUTPUT INSERTED.col: RETURNING; the identity, which a trigger sets, read after the insert
             if ((m = Regex.Match(statement, @"^(INSERT\s+INTO\s+(""[^""]+""|\w+)\s*(?:\(.*?\))?)\s*OUTPUT\s+INSERTED\.(""[^""]+""|\w+)\s+(VALUES\s*\(.*\)|DEFAULT\s+VALUES)$", I)).Success)
             {
                 string table = m.Groups[2].Value.Trim('"'), column = m.Groups[3].Value.Trim('"');
-                string returning = column.Equals(IdentityColumn(table), StringComparison.OrdinalIgnoreCase) ? "rowid AS " + Batch.Quote(column) : Batch.Quote(column);
-                statement = $"{m.Groups[1].Value} {m.Groups[4].Value} RETURNING {returning}";
+                if (!column.Equals(IdentityColumn(table), StringComparison.OrdinalIgnoreCase))
+                    return Execute($"{m.Groups[1].Value} {m.Groups[4].Value} RETURNING {Batch.Quote(column)}");
+                Execute($"{m.Groups[1].Value} {m.Groups[4].Value}");
+                return Execute($"SELECT {Batch.Quote(column)} FROM {Batch.Quote(table)} WHERE rowid = last_insert_rowid()");
             }
             return Execute(statement);
         }
@@ -276,11 +281,17 @@ namespace SqlServer
         private string IdentityColumn(string table) =>
             Query(connection, $"SELECT col FROM __identity WHERE tbl='{table.Replace("'", "''")}'").Select(r => (string)r[0]).FirstOrDefault();
 
+        /// <summary>
+        /// The identity of a new row comes from the table's sequence (AUTOINCREMENT), which, as on SQL
+        /// Server, gives no value twice, also after the highest row was deleted.
+        /// </summary>
         private void CreateIdentity(string table, string column)
         {
+            string sequence = Batch.Quote("__seq_" + table);
             Execute($"INSERT OR REPLACE INTO __identity (tbl, col) VALUES ('{table.Replace("'", "''")}', '{column.Replace("'", "''")}')");
+            Execute($"CREATE TABLE IF NOT EXISTS {sequence} (id INTEGER PRIMARY KEY AUTOINCREMENT)");
             Execute($"CREATE TRIGGER IF NOT EXISTS {Batch.Quote("__identity_" + table)} AFTER INSERT ON {Batch.Quote(table)} WHEN NEW.{Batch.Quote(column)} IS NULL " +
-                    $"BEGIN UPDATE {Batch.Quote(table)} SET {Batch.Quote(column)} = NEW.rowid WHERE rowid = NEW.rowid; END");
+                    $"BEGIN INSERT INTO {sequence} (id) VALUES (NULL); UPDATE {Batch.Quote(table)} SET {Batch.Quote(column)} = last_insert_rowid() WHERE rowid = NEW.rowid; DELETE FROM {sequence}; END");
         }
 
         /// <summary>

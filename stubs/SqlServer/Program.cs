@@ -40,8 +40,14 @@ namespace SqlServer
             }
         }
 
-        public static string DatabaseFile(string name) =>
-            Path.Combine(DataDir, Regex.Replace(name.ToLowerInvariant(), @"[^\w\-]", "_") + ".db");
+        /// <summary>
+        /// The file of a database: names match without case, and a new one keeps its name's case.
+        /// </summary>
+        public static string DatabaseFile(string name)
+        {
+            string file = Regex.Replace(name, @"[^\w\-]", "_") + ".db";
+            return Directory.GetFiles(DataDir, "*.db").FirstOrDefault(f => Path.GetFileName(f).Equals(file, StringComparison.OrdinalIgnoreCase)) ?? Path.Combine(DataDir, file);
+        }
 
         public static bool DatabaseExists(string name) =>
             name.Equals("master", StringComparison.OrdinalIgnoreCase) || File.Exists(DatabaseFile(name));
