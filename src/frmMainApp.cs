@@ -268,7 +268,7 @@ namespace ID_Office_360
                     {
                         if (this.ucCustomerDataControl1.Visible)
                         {
-                            if (this.ucCustomerDataControl1.Focused)
+                            if (this.ucCustomerDataControl1.ContainsFocus)
                             {
                                 ucCustomerDataControl1.SelectAllData();
                                 return true;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ID_Office_360.src;
@@ -53,13 +54,14 @@ namespace ID_Office_360.Tests
         /// <summary>
         /// A new card holder saved as the edit view saves one: the customer row, then its system data.
         /// </summary>
-        public static CCustomerData NewCustomer(IDO360_DBConfig config, string lastName, int cardType = 0, int cardId = 0)
+        public static CCustomerData NewCustomer(IDO360_DBConfig config, string lastName, int cardType = 0, int cardId = 0, string firstName = null, string sirOrMadam = null)
         {
             var customerDB = new DatabaseWrapper(config.customerDBConfig);
             var systemDB = new DatabaseWrapper(config.systemDBConfig);
             var data = systemDB.InitCustomerDataObject(frmMainApp.GetSysConfig());
+            var values = new Dictionary<string, string> { { "lastName", lastName }, { "firstName", firstName }, { "sirOrMadam", sirOrMadam } };
             foreach (var field in customerDB.GetCustomerColumns("Customers").Where(f => f.name != "ID"))
-                data.customerDataList.Add(new CustomerDBData { column = field, value = field.name == "lastName" ? lastName : null });
+                data.customerDataList.Add(new CustomerDBData { column = field, value = values[field.name] });
             if (cardId > 0)
                 DatabaseWrapper.SetCardId(cardId, ref data);
             DatabaseWrapper.SetCardtype(cardType, ref data, "");

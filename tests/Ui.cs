@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -13,12 +14,30 @@ namespace ID_Office_360.Tests
     /// </summary>
     internal static class Ui
     {
-        public static void Run(Action action)
+        /// <summary>
+        /// Mono's WinForms keeps to the first thread that shows a window, so every screen of the
+        /// tests runs on this one.
+        /// </summary>
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
         {
-            Exception error = null;
             var thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action action in work.GetConsumingEnumerable())
+                    action();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            work.Add(() =>
+            {
                 try
                 {
                     action();
@@ -27,10 +46,9 @@ namespace ID_Office_360.Tests
                 {
                     error = ex;
                 }
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }

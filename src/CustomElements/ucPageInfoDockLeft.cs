@@ -60,7 +60,6 @@ namespace ID_Office_360.src.CustomElements
             btnNext.Enabled = currentPage < pages.Count - 1;
             if (pages.Count == 0 || master == null)
                 return;
-            master.currentID = pages[currentPage].customerID;
             master.ShowCustomerData(pages[currentPage].customerID);
         }
 

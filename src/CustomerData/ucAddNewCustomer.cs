@@ -466,17 +466,6 @@ namespace ID_Office_360.src.CustomerData
 
             DatabaseWrapper.MapCustomerValuesToSystem(ref currentSelectedDataset, layouts, users);
 
-            // currentID takes the new customerID only if it is already positive. From 0 (create)
-            // it stays 0.
-            if (currentID > 0)
-            {
-                currentID = customerID;
-            }
-            else
-            {
-                currentID = 0;
-            }
-
             // Rebuilt as one mixed list: system entries first, then customer entries. Readers find
             // entries by type and name, so the order does not matter to them.
             savedCustomerData = new List<object>();
@@ -519,6 +508,18 @@ namespace ID_Office_360.src.CustomerData
             {
                 cbLayoutNames.SelectedIndex = 0;
                 SetBtnSaveActive(false);
+            }
+
+            // currentID takes the new customerID only if it is already positive. From 0 (create)
+            // it stays 0. It is set after the card type is selected: until then the record is not
+            // the current one, so the selection does not copy the cleared inputs over its values.
+            if (currentID > 0)
+            {
+                currentID = customerID;
+            }
+            else
+            {
+                currentID = 0;
             }
 
             // Runs the Save-visibility handler directly so its state matches the loaded record

@@ -149,6 +149,10 @@ namespace ID_Office_360.src.CustomerData
         /// speichert. Keine Speicheroption!
         /// </summary>
         private List<int> savedIds = new List<int>();
+        /// <summary>
+        /// The selection that a right press fell in, kept for the context menu.
+        /// </summary>
+        private List<DataGridViewRow> rightPressSelection;
 
         /// <summary>
         /// Eine weitere Hilfsliste zum Zwischenspeichern der noch nicht mit savedIds synchronisierten Markierungen.
@@ -361,13 +365,24 @@ namespace ID_Office_360.src.CustomerData
         /// <param name="userSettings"></param>
         public void SetConfiguration(List<IDO360_CardType> cards, List<IDO360_User> users, List<object> shownElements, DbSearchRequest search, UserCustomSettings userSettings)
         {
-            // cardtypes feeds the submenu below, the card type filter mapping, CardIdInRange and
-            // the previews. users is passed to the row and preview queries.
-            cardtypes = cards;
+            // users is passed to the row and preview queries.
             this.users = users;
             currentShownElements = shownElements;
             this.search = search;
             customSettings = userSettings;
+            SetCardtypes(cards);
+            // The grid columns follow the new shownElements list. No rows are loaded here.
+            InitDGView();
+        }
+
+        /// <summary>
+        /// Takes the card types, also anew after they were changed in the card-type view.
+        /// </summary>
+        public void SetCardtypes(List<IDO360_CardType> cards)
+        {
+            // cardtypes feeds the submenu below, the card type filter mapping, CardIdInRange and
+            // the previews.
+            cardtypes = cards;
 
             // The submenu is rebuilt on every call, so repeated configuration does not duplicate
             // entries.
@@ -387,8 +402,6 @@ namespace ID_Office_360.src.CustomerData
                 item.Click += Item_Click;
                 changeCardtype.DropDownItems.Add(item);
             }
-            // The grid columns follow the new shownElements list. No rows are loaded here.
-            InitDGView();
         }
         #endregion
 
@@ -2617,6 +2630,8 @@ namespace ID_Office_360.src.CustomerData
                 // already selected row the multi-selection is kept, so the menu acts on all of it.
                 try
                 {
+                    rightPressSelection?.ForEach(row => row.Selected = true);
+                    rightPressSelection = null;
                     int currentMouseOverRow = e.RowIndex;
                     DataGridViewRow mouseOverRow = dgvCustomerData.Rows[currentMouseOverRow];
                     if (!mouseOverRow.Selected)
@@ -3716,6 +3731,10 @@ namespace ID_Office_360.src.CustomerData
             {
                 return;
             }
+
+            // Mono's grid selects the pressed row after this event, also on a right press.
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && dgvCustomerData.Rows[e.RowIndex].Selected)
+                rightPressSelection = dgvCustomerData.SelectedRows.Cast<DataGridViewRow>().ToList();
 
             // CellMouseDown fires before CellMouseClick. A plain left press without left Ctrl
             // empties all ID lists here, including a press on a row's checkbox, which drops

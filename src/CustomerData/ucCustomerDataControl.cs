@@ -133,7 +133,8 @@ namespace ID_Office_360.src.CustomerData
 
         #region calls of frmMainApp and the list
         /// <summary>
-        /// A new search; filter, where given, replaces the filters.
+        /// A new search with the card types as they are now; filter, where given, replaces the
+        /// filters.
         /// </summary>
         public void LoadIDs(bool clear, DbFilterElement filter = null)
         {
@@ -143,6 +144,8 @@ namespace ID_Office_360.src.CustomerData
                 filterList.Add(filter);
                 ShowChips();
             }
+            cards = new DatabaseWrapper(config.systemDBConfig).GetLayouts(true, false);
+            ucCustomerData.SetCardtypes(cards);
             ucCustomerData.LoadCustomerIDs(filterList, tbSearch.GetText(), clear);
         }
 
