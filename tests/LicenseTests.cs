@@ -40,7 +40,8 @@ namespace ID_Office_360.Tests
             }
             Assert.True(LicenseWrapper.isMaxLayoutReached());
 
-            for (int i = 0; i < LicenseWrapper.DEMO_MAX_CUSTOMERS - 1; i++)
+            // 30 card holders, as the import allows a demo
+            for (int i = 0; i < 29; i++)
                 TestDatabase.NewCustomer(config, "N" + i);
             Assert.False(LicenseWrapper.isMaxCustomerReached());
             TestDatabase.NewCustomer(config, "Last");

@@ -60,8 +60,8 @@ namespace ID_Office_360.src.CustomerData
             btnHistory.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Txt_History);
             btnSelectAll.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Txt_SelectAll);
             btnImport.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Import);
-            btnExport.Text = "  Export";
-            btnFilter.Text = "  Filter";
+            btnExport.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Export);
+            btnFilter.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Filter);
             btnApply.Text = LocaleWrapper.GetMsg(localeComponent.Apply);
             btnReset.Text = LocaleWrapper.GetMsg(localeComponent.Reset);
             btnSaveFilter.Text = LocaleWrapper.GetMsg(localeComponent.Btn_Save);

@@ -18,7 +18,7 @@ namespace ID_Office_360.src.Licensing
         /// <summary>
         /// Card holders a demo may hold.
         /// </summary>
-        public const int DEMO_MAX_CUSTOMERS = 100;
+        public const int DEMO_MAX_CUSTOMERS = 30;
 
         /// <summary>
         /// Card types a demo may hold.
