@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -71,6 +72,12 @@ namespace ID_Office_360.Tests
         /// </summary>
         public static T Find<T>(Control root, string name) where T : Control =>
             (T)root.Controls.Find(name, true).Single();
+
+        /// <summary>
+        /// Every control within a control.
+        /// </summary>
+        public static IEnumerable<Control> All(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         /// <summary>
         /// A form that shows the control as the main window shows it.
