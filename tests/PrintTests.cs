@@ -67,6 +67,30 @@ namespace ID_Office_360.Tests
         }
 
         [Fact]
+        public void PrintingToAPrinterThatIsNotInstalled_EndsInThePrinterError()
+        {
+            var config = TestDatabase.UseWithCustomers("noprinter");
+            var systemDB = new DatabaseWrapper(config.systemDBConfig);
+            frmMainApp.currentUser = systemDB.GetUser("admin");
+            var card = new IDO360_CardType { name = "Visitor", layoutFront = Layout, layoutBack = "", printFront = true };
+            systemDB.CreateNewCardType(ref card);
+            systemDB.UpdateCardTypeVersion(card);
+            var ids = new List<int> { TestDatabase.NewCustomer(config, "Ada", card.cardTypeId).primaryKeyValue };
+            new HardwareConfig().SaveHardwareSettings(new HardwareSettings { printerName = "NoSuchPrinter", printerType = (int)PrinterType.Windows_Printer });
+
+            var statuses = new List<ThreadStatus>();
+            var run = new MainThread(new SynchronizationContext(), m => statuses.Add(((ThreadMessage)m).status), ids, null, IntPtr.Zero, false);
+            run.Start();
+            for (int i = 0; i < 300 && !statuses.Contains(ThreadStatus.PRINT_FAIL); i++)
+                Thread.Sleep(100);
+            // After a failed print the run waits for the user to stop it.
+            run.Stop();
+
+            Assert.Contains(ThreadStatus.PRINT_FAIL, statuses);
+            Assert.DoesNotContain(ThreadStatus.PRINT_OK, statuses);
+        }
+
+        [Fact]
         public void CodingTwoCardHolders_FromACodingFile_StoresEachItsOwnChip()
         {
             var config = TestDatabase.UseWithCustomers("code");

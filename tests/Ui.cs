@@ -10,22 +10,33 @@ using Xunit;
 namespace ID_Office_360.Tests
 {
     /// <summary>
-    /// Runs screens of the program on a UI thread of their own, with WinForms' synchronization
-    /// context as the program's UI thread has it, and pumps its messages while a test waits.
+    /// Runs screens of the program on a UI thread of their own and pumps its messages while a test
+    /// waits. What the screens post to their synchronization context (BackgroundWorker's completion,
+    /// for one) runs on that thread too, through a control of its own: Mono's WinForms context, which
+    /// a control would install, posts to the first thread that made one, which may be another test's.
     /// </summary>
     internal static class Ui
     {
-        /// <summary>
-        /// Mono's WinForms keeps to the first thread that shows a window, so every screen of the
-        /// tests runs on this one.
-        /// </summary>
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        private sealed class UiContext : SynchronizationContext
+        {
+            private readonly Control marshal = new Control();
+
+            public UiContext()
+            {
+                IntPtr handle = marshal.Handle;
+            }
+
+            public override void Post(SendOrPostCallback d, object state) => marshal.BeginInvoke(d, state);
+        }
 
         static Ui()
         {
             var thread = new Thread(() =>
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new UiContext());
                 foreach (Action action in work.GetConsumingEnumerable())
                     action();
             }) { IsBackground = true };

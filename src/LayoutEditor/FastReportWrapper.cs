@@ -376,7 +376,6 @@ namespace ID_Office_360.src.LayoutEditor
             Boolean success = true;
             _environmentSettings.ReportSettings.ShowProgress = false;
             System.Drawing.Printing.PrinterSettings pSettings = new System.Drawing.Printing.PrinterSettings();
-            pSettings.PrinterName = printerName;
             List<Object> colu = new List<Object>();
             List<Object> val = new List<Object>();
 
@@ -403,6 +402,8 @@ namespace ID_Office_360.src.LayoutEditor
 
             try
             {
+                // Inside the try: Mono throws here for a printer that is not installed.
+                pSettings.PrinterName = printerName;
                 if (!String.IsNullOrEmpty(layoutF))
                 {
                     // With withOffset the left and top page margins are set to 1 by string
