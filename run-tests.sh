@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the program, its tests and the server stand-ins, starts them (the SQL Server stand-in on an
-# empty data folder, the UniC10 service on a copy of its data file), then runs the tests under Mono (under Xvfb where there is no display).
+# empty data folder, the UniC10 service on a copy of its data file), then runs the tests under Mono (under Xvfb where there is no display), 30 minutes at the most.
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -27,7 +27,7 @@ run=(mono "$runner" tests/bin/Debug/net48/ID_Office_360.Tests.dll -parallel none
 if [ -z "${DISPLAY:-}" ]; then run=(xvfb-run -a "${run[@]}"); fi
 out=$(mktemp)
 status=0
-"${run[@]}" | tee "$out" || status=$?
+timeout 1800 "${run[@]}" | tee "$out" || status=$?
 # The plain closing line: N passed, N failed
 sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$out" |
   awk '{ t+=$1; e+=$2; f+=$3; s+=$4 } END { printf "tests: %d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s }'
