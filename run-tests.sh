@@ -23,7 +23,7 @@ for port in $SQL_TEST_PORT $UNIC10_TEST_PORT; do
 done
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-run=(mono "$runner" tests/bin/Debug/net48/ID_Office_360.Tests.dll -parallel none -noshadow)
+run=(mono "$runner" tests/bin/Debug/net48/ID_Office_360.Tests.dll -parallel none -noshadow -appdomains denied)
 if [ -z "${DISPLAY:-}" ]; then run=(xvfb-run -a "${run[@]}"); fi
 out=$(mktemp)
 status=0

@@ -31,7 +31,7 @@ namespace ID_Office_360.Tests
         [Fact]
         public void EveryKeyTheCodeLooksUp_HasItsTextInAllFourLanguages()
         {
-            string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "src");
+            string src = Path.Combine(Path.GetDirectoryName(typeof(LocaleTests).Assembly.Location), "..", "..", "..", "..", "src");
             var used = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories)
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"localeComponent\.(\w+)").Cast<Match>().Select(m => m.Groups[1].Value))
                 .Concat(Enum.GetNames(typeof(src.Database.ESystemField)))
