@@ -14,8 +14,9 @@ data=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --data "$data" --port "$SQL_TEST_PORT" --password "$SQL_TEST_PASSWORD" > "$data/server.log" 2>&1 &
 server=$!
 export UNIC10_TEST_PORT=${UNIC10_TEST_PORT:-18734}
-cp stubs/UniC10Service/unic10.json "$data/unic10.json"
-mono stubs/UniC10Service/bin/Debug/net48/UniC10Service.exe --data "$data/unic10.json" --port "$UNIC10_TEST_PORT" > "$data/unic10.log" 2>&1 &
+export UNIC10_TEST_DATA="$data/unic10.json"
+cp stubs/UniC10Service/unic10.json "$UNIC10_TEST_DATA"
+mono stubs/UniC10Service/bin/Debug/net48/UniC10Service.exe --data "$UNIC10_TEST_DATA" --port "$UNIC10_TEST_PORT" > "$data/unic10.log" 2>&1 &
 unic10=$!
 trap 'kill $server $unic10 2>/dev/null; rm -rf "$data"' EXIT
 for port in $SQL_TEST_PORT $UNIC10_TEST_PORT; do

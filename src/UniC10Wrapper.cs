@@ -347,11 +347,12 @@ namespace ID_Office_360
 
         /// <summary>
         /// Runs a service call on a pool thread, without the caller's SynchronizationContext: under
-        /// Mono a call made on the UI thread with WinForms' context does not return.
+        /// Mono a call made on the UI thread with WinForms' context does not return. The Options
+        /// coding page runs its own clients' calls through it too.
         /// </summary>
-        private static void Call(Action call)
+        internal static void Call(Action call)
         {
-            System.Threading.Tasks.Task.Run(call).Wait();
+            System.Threading.Tasks.Task.Run(call).GetAwaiter().GetResult();
         }
         #endregion private methods
     }

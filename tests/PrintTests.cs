@@ -136,5 +136,57 @@ namespace ID_Office_360.Tests
             Assert.All(uids, uid => Assert.False(string.IsNullOrEmpty(uid)));
             Assert.NotEqual(uids[0], uids[1]);
         }
+
+        [Fact]
+        public void CodingTwoCardHolders_FromAUniC10Commission_ReportsBothToTheService()
+        {
+            var config = TestDatabase.UseWithCustomers("unic10");
+            var systemDB = new DatabaseWrapper(config.systemDBConfig);
+            frmMainApp.currentUser = systemDB.GetUser("admin");
+            var sysConfig = frmMainApp.GetSysConfig();
+            sysConfig.unic10Webservice = $"http://127.0.0.1:{Environment.GetEnvironmentVariable("UNIC10_TEST_PORT") ?? "18734"}/UniC10";
+            sysConfig.unic10User = "admin";
+            sysConfig.useUniC10Webservice = true;
+            new HardwareConfig().SaveHardwareSettings(new HardwareSettings { printerName = "PDF", encoderName = "UniC10 Reader", encoderComport = "/dev/ttyS0" });
+
+            // The licence is the test's own: the run begins behind the licence check.
+            LicenseWrapper.foundLicense = new IDOLicense { type = SoftwareType.Concurrent, options = {
+                new LicenseOption { option = IDOS_Option.UniC10_Plugin, isActive = true }, new LicenseOption { option = IDOS_Option.UniC10_Webservice, isActive = true } } };
+            var statuses = new List<ThreadStatus>();
+            List<int> ids;
+            try
+            {
+                // As the card type editor saves a commission picked in its UniC10 panel.
+                var commission = new CodingFile { id = 100, fileName = "Staff cards" };
+                commission.codingFields.Add(new CodingField { areaName = "Name", useDbColumn = true, value = "lastName" });
+                var info = new UniC10CodingInformation { savedCommission = 100, batchName = "Staff " + Guid.NewGuid().ToString("N"), commissions = new List<CodingFile> { commission } };
+                info.codingBatchId = new UniC10Wrapper().GetCodingBatchId(100, 1001, new List<uint> { 1001, 1011 }, info.batchName, new List<uint> { 100, 101 });
+                var card = new IDO360_CardType { name = "Staff", layoutFront = "", layoutBack = "", code = true, uniC10CodingInfo = info };
+                systemDB.CreateNewCardType(ref card);
+                ids = new List<int> { TestDatabase.NewCustomer(config, "Ada", card.cardTypeId, 7).primaryKeyValue, TestDatabase.NewCustomer(config, "Bea", card.cardTypeId, 8).primaryKeyValue };
+
+                var run = new MainThread(new SynchronizationContext(), m => statuses.Add(((ThreadMessage)m).status), ids, null, IntPtr.Zero, false);
+                run.Start();
+                for (int i = 0; i < 300 && !run.IsStopped(); i++)
+                    Thread.Sleep(100);
+            }
+            finally
+            {
+                LicenseWrapper.foundLicense = null;
+                sysConfig.useUniC10Webservice = false;
+            }
+
+            Assert.Equal(ThreadStatus.FINISHED, statuses.Last());
+            Assert.Equal(2, statuses.Count(s => s == ThreadStatus.CODING_OK));
+            // The service stand-in keeps the reported cards in its data file.
+            string reported = System.IO.File.ReadAllText(Environment.GetEnvironmentVariable("UNIC10_TEST_DATA"));
+            foreach (int id in ids)
+            {
+                var data = systemDB.InitCustomerDataObject(frmMainApp.GetSysConfig());
+                data.primaryKeyValue = id;
+                systemDB.GetSystemEntryData(ref data);
+                Assert.Contains("\"UID\": \"" + data.systemDataList.Single(s => s.column.systemField == ESystemField.sys_uid1).value + "\"", reported);
+            }
+        }
     }
 }

@@ -130,7 +130,8 @@ namespace ID_Office_360.src.Settings
                         binding.SendTimeout = new TimeSpan(0, 5, 0);
 
                         ID_Office_360.UniC10Webservice.UniC10WcfServiceClient loginmanager = new ID_Office_360.UniC10Webservice.UniC10WcfServiceClient(binding, new EndpointAddress(fullUrl));
-                        ID_Office_360.UniC10Webservice.User user = loginmanager.GetUser(ucUniC10User.GetText());
+                        ID_Office_360.UniC10Webservice.User user = null;
+                        UniC10Wrapper.Call(() => user = loginmanager.GetUser(ucUniC10User.GetText()));
                         loginmanager.Close();
 
                         if (!LoginWrapper.CheckUserPw(tbUniC10Pw.GetText(), user.storedPw))
@@ -226,13 +227,13 @@ namespace ID_Office_360.src.Settings
                         binding.SendTimeout = new TimeSpan(0, 5, 0);
 
                         ID_Office_360.UniC10Webservice.UniC10WcfServiceClient loginmanager = new ID_Office_360.UniC10Webservice.UniC10WcfServiceClient(binding, new EndpointAddress(fullUrl));
-                        ID_Office_360.UniC10Webservice.User user = loginmanager.GetUser("admin");
+                        UniC10Wrapper.Call(() => loginmanager.GetUser("admin"));
                         loginmanager.Close();
 
                         var userNames = new List<string>();
 
                         ID_Office_360.UniC10Webservice.UniC10WcfServiceClient helper = new ID_Office_360.UniC10Webservice.UniC10WcfServiceClient(binding, new EndpointAddress(fullUrl));
-                        userNames = helper.GetUserNames().ToList();
+                        UniC10Wrapper.Call(() => userNames = helper.GetUserNames().ToList());
                         helper.Close();
                         ucUniC10User.InitCombobox(userNames, frmMainApp.GetSysConfig().unic10User);
                         tbUniC10Pw.SetText("");
@@ -304,7 +305,8 @@ namespace ID_Office_360.src.Settings
                     binding.SendTimeout = new TimeSpan(0, 5, 0);
 
                     ID_Office_360.UniC10Webservice.UniC10WcfServiceClient loginmanager = new ID_Office_360.UniC10Webservice.UniC10WcfServiceClient(binding, new EndpointAddress(fullUrl));
-                    ID_Office_360.UniC10Webservice.User user = loginmanager.GetUser(userName);
+                    ID_Office_360.UniC10Webservice.User user = null;
+                    UniC10Wrapper.Call(() => user = loginmanager.GetUser(userName));
                     loginmanager.Close();
 
                     if (LoginWrapper.CheckUserPw(storedPw, user.storedPw))
