@@ -51,13 +51,7 @@ namespace ID_Office_360.Tests
 
             Assert.Equal(ThreadStatus.FINISHED, statuses.Last());
             Assert.Equal(2, statuses.Count(s => s == ThreadStatus.PRINT_OK));
-            var printed = ids.Select(id =>
-            {
-                var data = systemDB.InitCustomerDataObject(frmMainApp.GetSysConfig());
-                data.primaryKeyValue = id;
-                systemDB.GetSystemEntryData(ref data);
-                return data.systemDataList.Single(s => s.column.systemField == ESystemField.sys_printedDate).value;
-            }).ToList();
+            var printed = ids.Select(id => Stored(systemDB, id, ESystemField.sys_printedDate)).ToList();
             Assert.NotNull(printed[0]);
             Assert.NotNull(printed[1]);
             Assert.Null(printed[2]);
@@ -126,13 +120,7 @@ namespace ID_Office_360.Tests
             Assert.Equal(ThreadStatus.FINISHED, statuses.Last());
             Assert.Equal(2, statuses.Count(s => s == ThreadStatus.CODING_OK));
             Assert.Single(file.codingSettings.varDataFields);
-            var uids = ids.Select(id =>
-            {
-                var data = systemDB.InitCustomerDataObject(frmMainApp.GetSysConfig());
-                data.primaryKeyValue = id;
-                systemDB.GetSystemEntryData(ref data);
-                return (string)data.systemDataList.Single(s => s.column.systemField == ESystemField.sys_uid1).value;
-            }).ToList();
+            var uids = ids.Select(id => (string)Stored(systemDB, id, ESystemField.sys_uid1)).ToList();
             Assert.All(uids, uid => Assert.False(string.IsNullOrEmpty(uid)));
             Assert.NotEqual(uids[0], uids[1]);
         }
@@ -181,12 +169,18 @@ namespace ID_Office_360.Tests
             // The service stand-in keeps the reported cards in its data file.
             string reported = System.IO.File.ReadAllText(Environment.GetEnvironmentVariable("UNIC10_TEST_DATA"));
             foreach (int id in ids)
-            {
-                var data = systemDB.InitCustomerDataObject(frmMainApp.GetSysConfig());
-                data.primaryKeyValue = id;
-                systemDB.GetSystemEntryData(ref data);
-                Assert.Contains("\"UID\": \"" + data.systemDataList.Single(s => s.column.systemField == ESystemField.sys_uid1).value + "\"", reported);
-            }
+                Assert.Contains("\"UID\": \"" + Stored(systemDB, id, ESystemField.sys_uid1) + "\"", reported);
+        }
+
+        /// <summary>
+        /// A system value of a card holder as the database holds it.
+        /// </summary>
+        private static object Stored(DatabaseWrapper systemDB, int id, ESystemField field)
+        {
+            var data = systemDB.InitCustomerDataObject(frmMainApp.GetSysConfig());
+            data.primaryKeyValue = id;
+            systemDB.GetSystemEntryData(ref data);
+            return data.systemDataList.Single(s => s.column.systemField == field).value;
         }
     }
 }
