@@ -43,11 +43,7 @@ namespace ID_Office_360.Tests
 
             string pdfs = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             int before = System.IO.Directory.Exists(pdfs) ? System.IO.Directory.GetFiles(pdfs).Length : 0;
-            var statuses = new List<ThreadStatus>();
-            var run = new MainThread(new SynchronizationContext(), m => statuses.Add(((ThreadMessage)m).status), ids, null, IntPtr.Zero, false);
-            run.Start();
-            for (int i = 0; i < 600 && !run.IsStopped(); i++)
-                Thread.Sleep(100);
+            var statuses = Produce(ids, null);
 
             Assert.Equal(ThreadStatus.FINISHED, statuses.Last());
             Assert.Equal(2, statuses.Count(s => s == ThreadStatus.PRINT_OK));
@@ -104,13 +100,10 @@ namespace ID_Office_360.Tests
 
             // The coding licence is the test's own: the run begins behind the licence check.
             LicenseWrapper.foundLicense = new IDOLicense { type = SoftwareType.Concurrent, options = { new LicenseOption { option = IDOS_Option.UniC10_Plugin, isActive = true } } };
-            var statuses = new List<ThreadStatus>();
+            List<ThreadStatus> statuses;
             try
             {
-                var run = new MainThread(new SynchronizationContext(), m => statuses.Add(((ThreadMessage)m).status), ids, card, IntPtr.Zero, false);
-                run.Start();
-                for (int i = 0; i < 300 && !run.IsStopped(); i++)
-                    Thread.Sleep(100);
+                statuses = Produce(ids, card);
             }
             finally
             {
@@ -140,7 +133,7 @@ namespace ID_Office_360.Tests
             // The licence is the test's own: the run begins behind the licence check.
             LicenseWrapper.foundLicense = new IDOLicense { type = SoftwareType.Concurrent, options = {
                 new LicenseOption { option = IDOS_Option.UniC10_Plugin, isActive = true }, new LicenseOption { option = IDOS_Option.UniC10_Webservice, isActive = true } } };
-            var statuses = new List<ThreadStatus>();
+            List<ThreadStatus> statuses;
             List<int> ids;
             try
             {
@@ -152,11 +145,7 @@ namespace ID_Office_360.Tests
                 var card = new IDO360_CardType { name = "Staff", layoutFront = "", layoutBack = "", code = true, uniC10CodingInfo = info };
                 systemDB.CreateNewCardType(ref card);
                 ids = new List<int> { TestDatabase.NewCustomer(config, "Ada", card.cardTypeId, 7).primaryKeyValue, TestDatabase.NewCustomer(config, "Bea", card.cardTypeId, 8).primaryKeyValue };
-
-                var run = new MainThread(new SynchronizationContext(), m => statuses.Add(((ThreadMessage)m).status), ids, null, IntPtr.Zero, false);
-                run.Start();
-                for (int i = 0; i < 300 && !run.IsStopped(); i++)
-                    Thread.Sleep(100);
+                statuses = Produce(ids, null);
             }
             finally
             {
@@ -170,6 +159,19 @@ namespace ID_Office_360.Tests
             string reported = System.IO.File.ReadAllText(Environment.GetEnvironmentVariable("UNIC10_TEST_DATA"));
             foreach (int id in ids)
                 Assert.Contains("\"UID\": \"" + Stored(systemDB, id, ESystemField.sys_uid1) + "\"", reported);
+        }
+
+        /// <summary>
+        /// A run as frmMainThread starts it, to its end (a minute at the most); the statuses it reported.
+        /// </summary>
+        private static List<ThreadStatus> Produce(List<int> ids, IDO360_CardType card)
+        {
+            var statuses = new List<ThreadStatus>();
+            var run = new MainThread(new SynchronizationContext(), m => statuses.Add(((ThreadMessage)m).status), ids, card, IntPtr.Zero, false);
+            run.Start();
+            for (int i = 0; i < 600 && !run.IsStopped(); i++)
+                Thread.Sleep(100);
+            return statuses;
         }
 
         /// <summary>
