@@ -131,7 +131,7 @@ namespace ID_Office_360.src.Settings
 
                         ID_Office_360.UniC10Webservice.UniC10WcfServiceClient loginmanager = new ID_Office_360.UniC10Webservice.UniC10WcfServiceClient(binding, new EndpointAddress(fullUrl));
                         ID_Office_360.UniC10Webservice.User user = null;
-                        UniC10Wrapper.Call(() => user = loginmanager.GetUser(ucUniC10User.GetText()));
+                        UniC10Wrapper.Call(() => user = loginmanager.GetUser(sysConfig.unic10User));
                         loginmanager.Close();
 
                         if (!LoginWrapper.CheckUserPw(tbUniC10Pw.GetText(), user.storedPw))
