@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ID_Office_360.src;
+using ID_Office_360.src.Cardtypes;
 using ID_Office_360.src.CustomElements;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.DataStructures;
@@ -78,13 +79,34 @@ namespace ID_Office_360.Tests
         [Fact]
         public void TheActionNames_ComeFromTheUserActionRows_InTheLanguageSet()
         {
-            var config = TestDatabase.Use("actions");
-            Assert.True(frmSplashScreen.StartUp((p, t) => { }));
+            var config = TestDatabase.UseWithCustomers("actions");
+            var db = new DatabaseWrapper(config.systemDBConfig);
+            frmMainApp.currentUser = db.GetUser("admin");
+            var card = new IDO360_CardType { name = "Guest", layoutFront = "", layoutBack = "" };
+            db.CreateNewCardType(ref card);
+            Wait(db, 1);
             string saved = Properties.Settings.Default.ApplicationLanguage;
             try
             {
                 Properties.Settings.Default.ApplicationLanguage = "FR";
-                Assert.Equal("Modifier", new DatabaseWrapper(config.systemDBConfig).GetUserActions()[(int)UserAction.EDIT]);
+                Assert.Equal("Modifier", db.GetUserActions()[(int)UserAction.EDIT]);
+
+                // The history of a card type, as its tile's Historie button opens it
+                string shown = null;
+                Ui.Run(() =>
+                {
+                    var master = new ucCardTypesControl();
+                    master.InitControl(new frmMainApp());
+                    var history = new frmCardHistory(card.cardTypeId, master);
+                    history.Shown += (s, e) =>
+                    {
+                        shown = (string)Ui.Find<DataGridView>(history, "dgvProtocolOverview").Rows[0].Cells[2].Value;
+                        history.Close();
+                    };
+                    history.InitBackground();
+                    Ui.WaitFor(() => shown != null);
+                });
+                Assert.Equal("Créer un type de carte", shown);
             }
             finally
             {

@@ -22,6 +22,7 @@ namespace ID_Office_360.src.Logging {
         private List<CustomerField> ProtocolColumns = new List<CustomerField>();
         private List<DataStructures.IDO360_User> users = new List<DataStructures.IDO360_User>();
         private List<int> actions = new List<int>();
+        private Dictionary<int, string> userActions = new Dictionary<int, string>();
         private List<DataStructures.ProtocolEntry> protocolEntries = new List<DataStructures.ProtocolEntry>();
         private List<object> columns = new List<object>();
 
@@ -157,6 +158,7 @@ namespace ID_Office_360.src.Logging {
             systemDB.Connect();
 
             users = systemDB.GetUsers();
+            userActions = systemDB.GetUserActions();
            
             int actionID = systemDB.GetUserActionID(DataStructures.UserAction.CREATE_CARDTYPE);
             actions.Add(actionID);
@@ -234,8 +236,9 @@ namespace ID_Office_360.src.Logging {
             List<object> entryCol = new List<object>();
             entryCol.Add("");
             entryCol.Add(entry.date.ToString());
-            string action = DataStructures.UserActionWrapper.GetDisplayValue(entry.userAction);
-            entryCol.Add(action);
+            string action;
+            userActions.TryGetValue((int)entry.userAction, out action);
+            entryCol.Add(action ?? entry.userAction.ToString());
             // Stays empty when no loaded user has the entry's userId.
             string user = "";
             foreach (DataStructures.IDO360_User u in users) {

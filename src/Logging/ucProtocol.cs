@@ -66,6 +66,13 @@ namespace ID_Office_360.src.Logging
             tbSearch.SetText("");
             lbFrontPreview.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Front);
             lbBackPreview.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Back);
+            colCardtype.HeaderText = LocaleWrapper.GetMsg(localeComponent.Txt_Cardtype);
+            colAction.HeaderText = LocaleWrapper.GetMsg(localeComponent.Import_Action);
+            colUser.HeaderText = LocaleWrapper.GetMsg(localeComponent.Txt_User);
+            colDate.HeaderText = LocaleWrapper.GetMsg(localeComponent.sys_createdDate);
+            colResult.HeaderText = LocaleWrapper.GetMsg(localeComponent.Txt_Status);
+            colDescription.HeaderText = LocaleWrapper.GetMsg(localeComponent.Txt_Info);
+            colCustomer.HeaderText = LocaleWrapper.GetMsg(localeComponent.Data_singular);
             pageInfo.Subscribe(SUBSCRIBER.PROTOCOL, this);
         }
 
