@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ID_Office_360.src;
 using ID_Office_360.src.Cardtypes;
+using ID_Office_360.src.Configuration;
 using ID_Office_360.src.CustomElements;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.DataStructures;
@@ -21,11 +22,7 @@ namespace ID_Office_360.Tests
         [Fact]
         public void TheLog_ListsNewestFirst_AndNarrowsByAction_CardTypeAndCardHolder()
         {
-            var config = TestDatabase.UseWithCustomers("log");
-            var db = new DatabaseWrapper(config.systemDBConfig);
-            frmMainApp.currentUser = db.GetUser("admin");
-            var card = new IDO360_CardType { name = "Guest", layoutFront = "", layoutBack = "" };
-            db.CreateNewCardType(ref card);
+            var card = Guest("log", out var config, out var db);
             var customer = TestDatabase.NewCustomer(config, "Ada", card.cardTypeId);
             Assert.Equal(UserAction.CREATE_CARDTYPE, Wait(db, 1).Single().userAction);
 
@@ -48,11 +45,7 @@ namespace ID_Office_360.Tests
         [Fact]
         public void TheLogOfACardType_ShowsItsChip_AndResetListsEveryEntryAgain()
         {
-            var config = TestDatabase.UseWithCustomers("logchip");
-            var db = new DatabaseWrapper(config.systemDBConfig);
-            frmMainApp.currentUser = db.GetUser("admin");
-            var card = new IDO360_CardType { name = "Guest", layoutFront = "", layoutBack = "" };
-            db.CreateNewCardType(ref card);
+            var card = Guest("logchip", out _, out var db);
             Wait(db, 1);
             ProtocolWrapper.CreateProtocolEntry(UserAction.LOGIN, ProtocolDesc.None);
             Wait(db, 2);
@@ -79,11 +72,7 @@ namespace ID_Office_360.Tests
         [Fact]
         public void TheActionNames_ComeFromTheUserActionRows_InTheLanguageSet()
         {
-            var config = TestDatabase.UseWithCustomers("actions");
-            var db = new DatabaseWrapper(config.systemDBConfig);
-            frmMainApp.currentUser = db.GetUser("admin");
-            var card = new IDO360_CardType { name = "Guest", layoutFront = "", layoutBack = "" };
-            db.CreateNewCardType(ref card);
+            var card = Guest("actions", out _, out var db);
             Wait(db, 1);
             string saved = Properties.Settings.Default.ApplicationLanguage;
             try
@@ -112,6 +101,20 @@ namespace ID_Office_360.Tests
             {
                 Properties.Settings.Default.ApplicationLanguage = saved;
             }
+        }
+
+        /// <summary>
+        /// A database with a customer table, the admin logged in, and a card type "Guest" saved as the
+        /// card type editor saves it.
+        /// </summary>
+        private static IDO360_CardType Guest(string name, out IDO360_DBConfig config, out DatabaseWrapper db)
+        {
+            config = TestDatabase.UseWithCustomers(name);
+            db = new DatabaseWrapper(config.systemDBConfig);
+            frmMainApp.currentUser = db.GetUser("admin");
+            var card = new IDO360_CardType { name = "Guest", layoutFront = "", layoutBack = "" };
+            db.CreateNewCardType(ref card);
+            return card;
         }
 
         private static List<ProtocolEntry> Filter(DatabaseWrapper db, DbFilterElement filter) =>
