@@ -331,8 +331,17 @@ namespace ID_Office_360.src.Cardtypes
             // Redraw Layout
             if (!string.IsNullOrEmpty(cardType.layoutFront))
             {
-                Image _img = LayoutEditorWrapper.GetPreviewImage(this.cardType.layoutFront, new List<VarFieldDesc>()).RoundCorners(25, ColorCodes.Surface);
-                this.pbLayout.Image = _img;
+                if (frmMainApp.useLayoutEditor)
+                {
+                    Image _img = LayoutEditorWrapper.GetPreviewImage(this.cardType.layoutFront, new List<VarFieldDesc>()).RoundCorners(25, ColorCodes.Surface);
+                    this.pbLayout.Image = _img;
+                }
+                else
+                {
+                    FastReportWrapper.InitDatatable(columns, this.cardType.layoutFront, null);
+                    Bitmap _temp_img = FastReportWrapper.GetPreview();
+                    this.pbLayout.Image = _temp_img.RoundCorners(10, Color.White);
+                }
             }
             else
             {
