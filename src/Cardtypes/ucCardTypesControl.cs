@@ -274,6 +274,11 @@ namespace ID_Office_360.src.Cardtypes
 
         public void ShowCardtypeData(IDO360_CardType card)
         {
+            if (card == null)
+            {
+                return;
+            }
+
             // create filter
             DbFilterElement filter = new DbFilterElement();
             filter.filterType = DbFilterElementType.CARDTYPE;
@@ -679,7 +684,7 @@ namespace ID_Office_360.src.Cardtypes
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (!frmMainApp.GetCurrentUser().userRole.editCardtype)
+            if (!frmMainApp.GetCurrentUser().userRole.editCardtype || showCardTypes.GetSelectedCard() == null)
             {
                 return;
             }
@@ -731,6 +736,11 @@ namespace ID_Office_360.src.Cardtypes
 
         private void btnSetDefault_Click(object sender, EventArgs e)
         {
+            if (showCardTypes.GetSelectedCard() == null)
+            {
+                return;
+            }
+
             int currentDefaultId = frmMainApp.GetSysConfig().defaultCardtypeId;
             int selectedCardtypeId = showCardTypes.GetSelectedCard().cardTypeId;
 
@@ -783,6 +793,11 @@ namespace ID_Office_360.src.Cardtypes
         {
             // The blur is removed in Notify_frm once the history dialog closes. This control is
             // passed to the dialog for that call.
+            if (showCardTypes.GetSelectedCard() == null)
+            {
+                return;
+            }
+
             mainApp.Blur();
             frmCardHistory cardHistory = new frmCardHistory(showCardTypes.GetSelectedCard().cardTypeId, this);
             cardHistory.InitBackground();
