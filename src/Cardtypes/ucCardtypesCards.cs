@@ -43,6 +43,9 @@ namespace ID_Office_360.src.Cardtypes
         {
             InitializeComponent();
 
+            tmrThread = new System.Windows.Forms.Timer();
+            tmrThread.Tick += new EventHandler(this.TmrThread_Tick);
+
             // Double buffering with user paint avoids flicker while the hand-drawn shadow is
             // repainted.
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
@@ -332,6 +335,11 @@ namespace ID_Office_360.src.Cardtypes
 
         private void getCardtypeSlave_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             // When a later page is showing, the page count is refreshed and that page is sent
             // again instead of returning to page 1.
             if (ucPageInfo.currentPage > 1)
