@@ -241,7 +241,9 @@ namespace ID_Office_360.src.Cardtypes {
         /// shown without reloading.
         /// </summary>
         private void DbFieldWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            if (!((bool)e.Result)) {
+            if (e.Error != null) {
+                MessageBox.Show(e.Error.Message);
+            } else if (!((bool)e.Result)) {
 
                 MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.ERROR_UniC10Webservice));
             }
@@ -537,7 +539,7 @@ namespace ID_Office_360.src.Cardtypes {
                 // uses it to raise the version.
                 printSame = LayoutsModified();
                 IDO360_CardType cardT = new IDO360_CardType {
-                    cardTypeId = card.cardTypeId,
+                    cardTypeId = copycard ? 0 : card.cardTypeId,
                     layoutFront = layoutFront,
                     layoutBack = layoutBack,
                     name = name,
@@ -667,7 +669,6 @@ namespace ID_Office_360.src.Cardtypes {
                 if (!frmMainApp.GetSysConfig().useUniC10Webservice) {
                     cardT.cardIDColumn = fileCommissions.cardIdField;
                 }
-                cardT.cardIDColumn = fileCommissions.cardIdField;
                 cardT.codingFiles = fileCommissions.resultFiles;
                 // A new card type always passes printSame as false; its version is set to 0 in the
                 // worker.
@@ -679,6 +680,9 @@ namespace ID_Office_360.src.Cardtypes {
         /// show.
         /// </summary>
         private void BgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if (e.Error != null) {
+                saveError = true;
+            }
             if (!saveError) {
                 isInEdit = false;
                 if (saveFromCardControl) {
@@ -691,7 +695,7 @@ namespace ID_Office_360.src.Cardtypes {
                 }
                 
             } else {
-                MessageBox.Show(e.Result as string);
+                MessageBox.Show(e.Error != null ? e.Error.Message : e.Result as string);
                 tbCardtypeName.Focus();
             }
             
@@ -699,8 +703,8 @@ namespace ID_Office_360.src.Cardtypes {
 
 
         /// <summary>
-        /// A range is valid only if from is strictly below to and neither endpoint lies inside the
-        /// global auto-number range or inside the range of another auto-numbering card type. All
+        /// A range is valid only if from is strictly below to and it does not overlap the
+        /// global auto-number range or the range of another auto-numbering card type. All
         /// bounds are inclusive. Example: with a global range of 1000-1999, the range 1500-2500 is
         /// rejected because 1500 falls inside it. With another card type on 3000-4000, the range
         /// 2500-3000 is rejected because 3000 equals that type's lower bound.
@@ -716,6 +720,9 @@ namespace ID_Office_360.src.Cardtypes {
                 if (to >= sysConfig.autoNumFrom && to <= sysConfig.autoNumTo) {
                     return false;
                 }
+                if (from <= sysConfig.autoNumFrom && to >= sysConfig.autoNumTo) {
+                    return false;
+                }
             }
             foreach (IDO360_CardType cT in cards) {
                 // The card type being saved is skipped by id, so re-saving an unchanged range does
@@ -725,6 +732,9 @@ namespace ID_Office_360.src.Cardtypes {
                         return false;
                     }
                     if (to >= cT.numFrom && to <= cT.numTo) {
+                        return false;
+                    }
+                    if (from <= cT.numFrom && to >= cT.numTo) {
                         return false;
                     }
                 }
@@ -769,7 +779,7 @@ namespace ID_Office_360.src.Cardtypes {
                 // An existing name is accepted only if it matches the card's current name,
                 // ignoring case. Example: renaming "Staff" to "STAFF" passes, but renaming it to
                 // the name of another existing type fails.
-                if (db.CardTypeExists(cardT.name) && !checkName.Equals(card.name.ToLower())) {
+                if (db.CardTypeExists(cardT.name) && (copycard || !checkName.Equals(card.name.ToLower()))) {
                     saveError = true;
                     cardName = LocaleWrapper.GetMsg(localeComponent.NameAlreadyInUse);
                     e.Result = cardName;
@@ -826,6 +836,7 @@ namespace ID_Office_360.src.Cardtypes {
                     // compare against what was just written.
                     if (!saveFromCardControl) {
                         card = cardT;
+                        copycard = false;
                     }
                 }
             } else {
