@@ -193,6 +193,10 @@ namespace ID_Office_360.src.Cardtypes
             SetCodingInfoVisibility(false);
 
             //get selected transponder type
+            if (cbTransponders.SelectedItem == null)
+            {
+                return;
+            }
             string selectedTransponder = cbTransponders.SelectedItem.ToString();
 
             int selectedTransponderType = this.GetSelectedTransponderType(selectedTransponder);
