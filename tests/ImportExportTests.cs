@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -26,14 +30,18 @@ namespace ID_Office_360.Tests
             systemDB.CreateNewCardType(ref card);
 
             // The mapping as frmImport builds it from its load and its mapping elements.
-            var lines = new List<string> { "Name;Vorname;Nr;Typ", "Meier;Bernd;5;staff", "Kurz;Anna;6;" };
-            var columns = new List<string> { "", "Name", "Vorname", "Nr", "Typ" };
+            // Anna's line follows one with a picture and has none of its own.
+            string face = Path.Combine(Path.GetTempPath(), "ido-import-" + Guid.NewGuid().ToString("N"));
+            using (var bitmap = new Bitmap(4, 4))
+                bitmap.Save(face + ".PNG", ImageFormat.Png);
+            var lines = new List<string> { "Name;Vorname;Nr;Typ;Bild", "Meier;Bernd;5;staff;" + face, "Kurz;Anna;6;;" };
+            var columns = new List<string> { "", "Name", "Vorname", "Nr", "Typ", "Bild" };
             var customerFields = customerDB.GetCustomerColumns(config.customerTable, false);
             var systemFields = systemDB.GetSystemFields();
             DatabaseWrapper.MatchColumnConfigs(systemDB.GetColumnConfigurations(), ref customerFields, ref systemFields);
-            var mapped = new Dictionary<string, int> { { "lastName", 0 }, { "firstName", 1 }, { ESystemField.sys_cardId.ToString(), 2 }, { ESystemField.sys_cardType.ToString(), 3 } };
+            var mapped = new Dictionary<string, int> { { "lastName", 0 }, { "firstName", 1 }, { ESystemField.sys_cardId.ToString(), 2 }, { ESystemField.sys_cardType.ToString(), 3 }, { ESystemField.sys_picture.ToString(), 4 } };
             var importList = customerFields.Select(f => new ImportData { customerValue = f, skip = true })
-                .Concat(systemFields.Where(f => f.systemField == ESystemField.sys_cardId || f.systemField == ESystemField.sys_cardType).Select(f => new ImportData { systemValue = f, skip = true })).ToList();
+                .Concat(systemFields.Where(f => f.systemField == ESystemField.sys_cardId || f.systemField == ESystemField.sys_cardType || f.systemField == ESystemField.sys_picture).Select(f => new ImportData { systemValue = f, skip = true })).ToList();
             foreach (var data in importList)
             {
                 string name = data.customerValue?.name ?? data.systemValue.systemField.ToString();
@@ -45,7 +53,7 @@ namespace ID_Office_360.Tests
             }
 
             var messages = new List<object>();
-            var worker = new ImportWorker(new SynchronizationContext(), m => messages.Add(m), lines, 1, ';', columns, true, importList, "", "", config, 0, frmMainApp.GetSysConfig());
+            var worker = new ImportWorker(new SynchronizationContext(), m => messages.Add(m), lines, 1, ';', columns, true, importList, "", ".PNG", config, 0, frmMainApp.GetSysConfig());
             worker.StartThread(false);
             for (int i = 0; i < 300 && !worker.IsStopped(); i++)
                 Thread.Sleep(100);
@@ -64,9 +72,10 @@ namespace ID_Office_360.Tests
                 customerDB.GetCustomerEntryData(ref data);
                 systemDB.GetSystemEntryData(ref data);
                 return string.Join(" ", data.customerDataList.Single(d => d.column.name == "firstName").value, data.customerDataList.Single(d => d.column.name == "lastName").value, data.cardtype,
-                    data.systemDataList.Single(s => s.column.systemField == ESystemField.sys_cardId).value);
+                    data.systemDataList.Single(s => s.column.systemField == ESystemField.sys_cardId).value,
+                    data.systemDataList.Single(s => s.column.systemField == ESystemField.sys_picture).value is byte[] picture && picture.Length > 1);
             }).OrderBy(r => r).ToList();
-            Assert.Equal(new[] { "Anna Kurz 0 6", $"Bernd Meier {card.cardTypeId} 5" }, rows);
+            Assert.Equal(new[] { "Anna Kurz 0 6 False", $"Bernd Meier {card.cardTypeId} 5 True" }, rows);
         }
 
         [Fact]

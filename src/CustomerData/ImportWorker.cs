@@ -297,6 +297,7 @@ namespace ID_Office_360.src.CustomerData
                         {
                             if (elem.systemValue != null && elem.systemValue.systemField == ESystemField.sys_picture)
                             {
+                                elem.value = null;
                                 string picture = columns[elem.colIndex];
                                 if (!string.IsNullOrEmpty(picture))
                                 {
@@ -335,6 +336,7 @@ namespace ID_Office_360.src.CustomerData
                                         }
                                         catch (Exception)
                                         {
+                                            throw;
                                         }
                                     }
                                     #endregion // Bitmap to Base64
@@ -732,7 +734,7 @@ namespace ID_Office_360.src.CustomerData
                             else
                             {
                                 // check cardid validity (range)
-                                if (!CardIdInRange(autoNum, defaultCardtype))
+                                if (!CardIdInRange(autoNum, 0))
                                 {
                                     string[] arry = new List<string>()
                                     {
