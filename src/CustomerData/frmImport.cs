@@ -329,6 +329,10 @@ namespace ID_Office_360.src.CustomerData
                     {
                         mappingColumns.Add(colInfo);
                     }
+                    else
+                    {
+                        mappingColumns.Add("");
+                    }
                 }
             }
             else
@@ -370,6 +374,11 @@ namespace ID_Office_360.src.CustomerData
 
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             btnStartImport.Image = SVGImporter.GetBitmap(Properties.Resources.play_circle_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22, 0);
             btnCancel.Image = SVGImporter.GetBitmap(Properties.Resources.stop_circle_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22, 0);
 
@@ -623,6 +632,13 @@ namespace ID_Office_360.src.CustomerData
 
             //find keyval
             keyValCol = null;
+            for (int i = 0; i < importList.Count; i++)
+            {
+                ImportData resetData = importList[i];
+                resetData.useAsKeyVal = false;
+                resetData.skip = true;
+                importList[i] = resetData;
+            }
             if (string.IsNullOrEmpty(cbPkValue.GetText()))
             {
                 keyValCol = null;
