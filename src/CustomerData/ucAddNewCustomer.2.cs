@@ -130,7 +130,10 @@ namespace ID_Office_360.src.CustomerData
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         public void initEditControl()
@@ -805,11 +808,11 @@ namespace ID_Office_360.src.CustomerData
             for (int i = this.flowPrioFields.Controls.Count - 1; i >= 0; i--)
             {
                 var control = this.flowPrioFields.Controls[i];
-                var dataDB = (CustomerField)control.Tag;
+                string fieldName = control.Tag is CustomerField ? ((CustomerField)control.Tag).name : ((SystemField)control.Tag).systemField.ToString();
                 bool found = false;
                 foreach (var str in this.prioFields)
                 {
-                    if (str.Equals(dataDB.name))
+                    if (str.Equals(fieldName))
                     {
                         found = true;
                         break;
