@@ -231,7 +231,11 @@ namespace ID_Office_360.src.CustomerData
                         if (cdata.primaryKeyValue != 0)
                             systemDB.InsertCustomerSystemData(cdata, true);
                         else
+                        {
+                            Cursor.Show();
+                            MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.Err_SavingData));
                             return;
+                        }
 
                         // Add Protocol Entry
                         ProtocolWrapper.CreateProtocolEntry(UserAction.CREATE, ProtocolDesc.None, "", 1, cdata.cardtype, cdata);
