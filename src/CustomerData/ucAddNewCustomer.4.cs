@@ -362,6 +362,11 @@ namespace ID_Office_360.src.CustomerData
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Runs on the UI thread, so setting the PictureBox images here is allowed.
+            if (e.Error != null)
+            {
+                Logging.ErrorLog.CreateEntry("Data Detail View", e.Error.Message);
+                return;
+            }
             List<object> results = (List<object>)e.Result;
             LayoutEditor.ImageRatio tmpRatio = (LayoutEditor.ImageRatio)results[2];
 
