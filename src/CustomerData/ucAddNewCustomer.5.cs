@@ -410,7 +410,15 @@ namespace ID_Office_360.src.CustomerData
             {
                 // The chosen file is loaded as an Image and re-encoded as PNG below, so JPEG input
                 // is stored as PNG bytes.
-                Image imgDecoded = Image.FromFile(openFileDialog.FileName);
+                Image imgDecoded = null;
+                try
+                {
+                    imgDecoded = Image.FromFile(openFileDialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
                 if (imgDecoded != null)
                 {
                     this.pbCustomerPicture.Image = imgDecoded;
