@@ -117,7 +117,7 @@ namespace ID_Office_360.src.CustomerData
 		private void SendCloudReq_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 			// Result holds how many requests were stored and logged, so it is only ever 0 or 1.
-			if ((int)e.Result > 0)
+			if (e.Error == null && (int)e.Result > 0)
 			{
 				MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.OnlinePictureRequest) + " OK!");
 				return;
