@@ -825,7 +825,10 @@ namespace ID_Office_360.src.CustomerData
 
                             using (MemoryStream ms = new MemoryStream(convertedBytes))
                             {
-                                valueImg = System.Drawing.Image.FromStream(ms);
+                                using (System.Drawing.Image streamImg = System.Drawing.Image.FromStream(ms))
+                                {
+                                    valueImg = new Bitmap(streamImg);
+                                }
                             }
 
                             pbCustomerPicture.Image = valueImg;
@@ -886,7 +889,10 @@ namespace ID_Office_360.src.CustomerData
 
                             using (MemoryStream ms = new MemoryStream(convertedBytes))
                             {
-                                valueImg = System.Drawing.Image.FromStream(ms);
+                                using (System.Drawing.Image streamImg = System.Drawing.Image.FromStream(ms))
+                                {
+                                    valueImg = new Bitmap(streamImg);
+                                }
                             }
 
                             pbSignature.Image = valueImg;
