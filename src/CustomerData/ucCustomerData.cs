@@ -2690,9 +2690,9 @@ namespace ID_Office_360.src.CustomerData
             {
                 return;
             }
-            // selIds is the selectedIDs list object itself. Its count appears in the prompt and
-            // the same object is handed to the worker.
-            List<int> selIds = selectedIDs;
+            // selIds is a copy of the selectedIDs list. Its count appears in the prompt and
+            // the same copy is handed to the worker.
+            List<int> selIds = new List<int>(selectedIDs);
 
             // Delete works on selectedIDs, while print, edit, card type change and history use
             // savedIds from GetSelectedUserIDs.
@@ -2999,7 +2999,7 @@ namespace ID_Office_360.src.CustomerData
                     {
                         // In this mode the card type is stored as text and resolved to an ID
                         // through the cardtypes list. A result of 0 is skipped.
-                        string cardtypeTemp = wrapperSys.GetCustomerCardtypeFromTable(id, customerCardTypeCol);
+                        string cardtypeTemp = wrapperCust.GetCustomerCardtypeFromTable(id, customerCardTypeCol);
                         if (string.IsNullOrEmpty(cardtypeTemp))
                         {
                             continue;
