@@ -936,16 +936,26 @@ namespace ID_Office_360.src.Database
                 cols = cols.Remove(cols.Length - 1, 1);
             }
 
-            var selectQuery = "SELECT " + cols + " FROM [" + DatabaseWrapper.GetShemaName() + "].[" + EscId(customerData[0].customerTable) + "] " +
+            var selectQuery = "SELECT " + (string.IsNullOrEmpty(cols) ? "" : cols + ",") + "[" + EscId(customerData[0].primaryKeyColumn) + "] FROM [" + DatabaseWrapper.GetShemaName() + "].[" + EscId(customerData[0].customerTable) + "] " +
                               "WHERE [" + EscId(customerData[0].primaryKeyColumn) + "] IN (" + selectIDs + ")" + DatabaseWrapper.GetBcomString() + ";";
             try
             {
                 var result = Select(selectQuery);
                 for (int resultsIndex = 0; resultsIndex < result.Count; resultsIndex++)
                 {
-                    for (int valueIndex = 0; valueIndex < customerData[resultsIndex].customerDataList.Count; valueIndex++)
+                    int keyIndex = result[resultsIndex].Count - 1;
+                    string key = string.Format("{0}", result[resultsIndex][keyIndex]);
+                    for (int entryIndex = 0; entryIndex < customerData.Count; entryIndex++)
                     {
-                        customerData[resultsIndex].customerDataList[valueIndex].value = result[resultsIndex][valueIndex];
+                        if (string.Format("{0}", customerData[entryIndex].primaryKeyValue) != key)
+                        {
+                            continue;
+                        }
+
+                        for (int valueIndex = 0; valueIndex < customerData[entryIndex].customerDataList.Count && valueIndex < keyIndex; valueIndex++)
+                        {
+                            customerData[entryIndex].customerDataList[valueIndex].value = result[resultsIndex][valueIndex];
+                        }
                     }
                 }
             }
