@@ -1000,7 +1000,7 @@ namespace ID_Office_360.src.Database
                             {
                                 if (row[i + 1] != null)
                                 {
-                                    row[i + 1] = (int)row[i + 1];
+                                    row[i + 1] = row[i + 1] is long ? row[i + 1] : Convert.ToInt32(row[i + 1]);
                                 }
                             }
                             break;
