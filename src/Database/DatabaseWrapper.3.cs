@@ -65,7 +65,7 @@ namespace ID_Office_360.src.Database
                         case DB_DataType.BIGINT_PRIMARY_KEY:
                             if (customerData[j + 1] != null)
                             {
-                                customerData[j + 1] = (int)customerData[j + 1];
+                                customerData[j + 1] = Convert.ToInt32(customerData[j + 1]);
                             }
                             break;
                         case DB_DataType.NVARCHAR:
@@ -200,8 +200,9 @@ namespace ID_Office_360.src.Database
                                             {
                                                 System.Drawing.Image loadedImage = null;
                                                 using (MemoryStream ms = new MemoryStream(imageBytes))
+                                                using (System.Drawing.Image streamImage = System.Drawing.Image.FromStream(ms))
                                                 {
-                                                    loadedImage = System.Drawing.Image.FromStream(ms);
+                                                    loadedImage = new System.Drawing.Bitmap(streamImage);
                                                 }
                                                 string imgString = ImgProc.ImgProcWrapper.GetImageString((System.Drawing.Bitmap)loadedImage);
                                                 customerData[i].systemDataList[j].displayValue = imgString;
@@ -337,8 +338,9 @@ namespace ID_Office_360.src.Database
                                     {
                                         System.Drawing.Image loadedImage = null;
                                         using (MemoryStream ms = new MemoryStream(imageBytes))
+                                        using (System.Drawing.Image streamImage = System.Drawing.Image.FromStream(ms))
                                         {
-                                            loadedImage = System.Drawing.Image.FromStream(ms);
+                                            loadedImage = new System.Drawing.Bitmap(streamImage);
                                         }
                                         string imgString = ImgProc.ImgProcWrapper.GetImageString((System.Drawing.Bitmap)loadedImage);
                                         data.displayValue = imgString;
@@ -369,8 +371,9 @@ namespace ID_Office_360.src.Database
                                     {
                                         System.Drawing.Image loadedImage = null;
                                         using (MemoryStream ms = new MemoryStream(imageBytes))
+                                        using (System.Drawing.Image streamImage = System.Drawing.Image.FromStream(ms))
                                         {
-                                            loadedImage = System.Drawing.Image.FromStream(ms);
+                                            loadedImage = new System.Drawing.Bitmap(streamImage);
                                         }
                                         string imgString = ImgProc.ImgProcWrapper.GetImageString((System.Drawing.Bitmap)loadedImage);
                                         data.displayValue = imgString;
