@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.DataStructures;
 using Xunit;
@@ -9,8 +11,7 @@ namespace ID_Office_360.Tests
         [Fact]
         public void ANewUser_LogsInWithTheRightsOfItsGroup_AndItsChangedPassword()
         {
-            var config = TestDatabase.Use("users");
-            Assert.True(frmSplashScreen.StartUp((p, t) => { }));
+            var config = TestDatabase.UseWithCustomers("users");
             var db = new DatabaseWrapper(config.systemDBConfig);
             var group = new IDO360_UserGroup { roleName = "Reception", editData = true, print = false, editUsers = false };
             db.InsertUserGroup(ref group);
@@ -29,6 +30,20 @@ namespace ID_Office_360.Tests
             login.pw = "second";
             db.UpdateUser(login);
             Assert.Equal("second", db.GetUser("maria").pw);
+
+            // A group without card types sees no card holder of a card type, also under the filter "has a card type".
+            frmMainApp.currentUser = db.GetUser("admin");
+            var card = new IDO360_CardType { name = "Staff", layoutFront = "", layoutBack = "" };
+            db.CreateNewCardType(ref card);
+            TestDatabase.NewCustomer(config, "Ada", card.cardTypeId);
+            var hasCardType = new DbFilterElement { filterType = DbFilterElementType.CARDTYPE, condition = DbFilterCondition.NOT_NULL, systemColumn = db.GetSystemFields().Single(f => f.systemField == ESystemField.sys_cardType) };
+            bool sortBySystem = false;
+            var maria = db.GetUser("maria");
+            db.Connect();
+            Assert.Single(db.FilterSystemData(frmMainApp.GetSysConfig(), new DbSearchRequest(), new List<DbFilterElement> { hasCardType }, ref sortBySystem));
+            frmMainApp.currentUser = maria;
+            Assert.Empty(db.FilterSystemData(frmMainApp.GetSysConfig(), new DbSearchRequest(), new List<DbFilterElement> { hasCardType }, ref sortBySystem));
+            db.Disconnect();
         }
     }
 }

@@ -246,7 +246,7 @@ namespace ID_Office_360.src.Database
                                     case DbFilterCondition.NOT_NULL:
                                         {
                                             cardTypes += $"[{DB_Tables.IDO360_CustomerTableReference}].[{RequiredCustomerFields.cardType}] IN (";
-                                            if (frmMainApp.GetCurrentUser().userRole.cardTypesList.Count <= 0) { continue; }
+                                            if (frmMainApp.GetCurrentUser().userRole.cardTypesList.Count <= 0) { hasCardType = false; continue; }
                                             foreach (IDO360_CardType ct in frmMainApp.GetCurrentUser().userRole.cardTypesList)
                                             {
                                                 cardTypes += $"{ct.cardTypeId},";
