@@ -1044,10 +1044,10 @@ namespace ID_Office_360.src.Database
             database.ExecuteSQLQuery(sqlQuery);
             database.Disconnect();
 
-            sqlQuery = string.Format("UPDATE {0}{1} SET {2}=NULL WHERE {3}='{4}';", 
+            sqlQuery = string.Format("UPDATE {0}{1} SET {2}=NULL WHERE {3}='{4}' AND {2}='{5}';", 
                 (database.GetDbType() == DB_TYPE.ACCESS) ? "" : "dbo." ,
                 DB_Tables.IDO360_Configuration, ConfigTable.config_value,
-                ConfigTable.config_value, ConfigTag.globalAutoNumCol.ToString());
+                ConfigTable.config_tag, ConfigTag.globalAutoNumCol.ToString(), SqlQuote(columnName));
             database.Connect();
             database.ExecuteSQLQuery(sqlQuery);
             database.Disconnect();
