@@ -206,6 +206,7 @@ namespace ID_Office_360.src.Database
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
                     }
                     else
@@ -222,6 +223,7 @@ namespace ID_Office_360.src.Database
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
                         else
