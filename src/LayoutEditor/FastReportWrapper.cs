@@ -577,6 +577,7 @@ namespace ID_Office_360.src.LayoutEditor
                 using (Stream memStream = new MemoryStream())
                 {
                     report.Export(imageExport, memStream);
+                    memStream.Position = 0;
                     // The Bitmap is copied because an image from Image.FromStream needs its stream
                     // to stay open, and the stream is disposed at the end of the using block.
                     img = new Bitmap(Image.FromStream(memStream));
