@@ -108,6 +108,11 @@ namespace ID_Office_360.src.Logging {
         }
 
         private void InitWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if (e.Error != null) {
+                MessageBox.Show(e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             dgvProtocolOverview.SuspendLayout();
 
             DataGridViewTextBoxColumn col0 = new DataGridViewTextBoxColumn();
