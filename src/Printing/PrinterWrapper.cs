@@ -89,8 +89,7 @@ namespace ID_Office_360.src.Printing
 		}
 
 		/// <summary>
-		/// Returns true when an exception is swallowed, because result starts as true and is never
-		/// changed.
+		/// Returns false when a driver call throws.
 		/// </summary>
 		public bool ConnectPrinter()
 		{
@@ -127,6 +126,7 @@ namespace ID_Office_360.src.Printing
 				}
 			} catch(Exception)
 			{
+				result = false;
 			}
 			return result;
 		}
@@ -243,15 +243,12 @@ namespace ID_Office_360.src.Printing
 							{
 								if(UIDs.Count > 0 && !string.IsNullOrEmpty(UIDs[0]))
 								{
-									// The return value of ConvertUid is discarded and the raw UID
-									// string is what lands in the field.
-									ENCODER.ConvertUid(frontField.uidConverterID, UIDs[0]);
-									frontField.value = UIDs[0];
+									// The converted UID string is what lands in the field.
+									frontField.value = ENCODER.ConvertUid(frontField.uidConverterID, UIDs[0]);
 								}
 							} else if(usedTransponders.Count == 2 && frontField.uidTransponderID == usedTransponders[1].TransponderIndex && UIDs.Count == 2 && !string.IsNullOrEmpty(UIDs[1]))
 							{
-								ENCODER.ConvertUid(frontField.uidConverterID, UIDs[1]);
-								frontField.value = UIDs[1];
+								frontField.value = ENCODER.ConvertUid(frontField.uidConverterID, UIDs[1]);
 							}
 						}
 					}
@@ -267,13 +264,11 @@ namespace ID_Office_360.src.Printing
 							{
 								if(UIDs.Count > 0 && !string.IsNullOrEmpty(UIDs[0]))
 								{
-									ENCODER.ConvertUid(backField.uidConverterID, UIDs[0]);
-									backField.value = UIDs[0];
+									backField.value = ENCODER.ConvertUid(backField.uidConverterID, UIDs[0]);
 								}
 							} else if(usedTransponders.Count == 2 && backField.uidTransponderID == usedTransponders[1].TransponderIndex && UIDs.Count == 2 && !string.IsNullOrEmpty(UIDs[1]))
 							{
-								ENCODER.ConvertUid(backField.uidConverterID, UIDs[1]);
-								backField.value = UIDs[1];
+								backField.value = ENCODER.ConvertUid(backField.uidConverterID, UIDs[1]);
 							}
 						}
 					}
