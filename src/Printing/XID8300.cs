@@ -225,7 +225,7 @@ namespace ID_Office_360.src.Printing
 			{
 				result = true;
 			}
-			// Blocks until the device reports success, even when the load command failed.
+			// Blocks until the device reports success or an error, even when the load command failed.
 			this.AwaitPrint();
 			return result;
 		}
@@ -282,8 +282,8 @@ namespace ID_Office_360.src.Printing
 		}
 
 		/// <summary>
-		/// Loops until success, and a success must hold again after a further 2 seconds. It only
-		/// throws on BELOW_ZERO; other non-success codes, including MINUS_NUM, keep it polling with
+		/// Loops until success, and a success must hold again after a further 2 seconds. It throws
+		/// on BELOW_ZERO and GENERAL_ERROR; the busy codes and MINUS_NUM keep it polling with
 		/// no time limit.
 		/// </summary>
 		public override void AwaitPrint()
@@ -291,7 +291,7 @@ namespace ID_Office_360.src.Printing
 			var status = this.GetPrinterStatus();
 			while(status != XID8300_RESULT.PRIMA4_RES_SUCCESS)
 			{
-				if(status == XID8300_RESULT.BELOW_ZERO)
+				if(status == XID8300_RESULT.BELOW_ZERO || status == XID8300_RESULT.GENERAL_ERROR)
 				{
 					throw new Exception();
 				}
