@@ -86,9 +86,10 @@ namespace ID_Office_360
             DatabaseWrapper dbWrapperCustomer = new DatabaseWrapper(config.customerDBConfig);
 
             CCustomerData data = dbWrapperCustomer.InitCustomerDataObject(frmMainApp.GetSysConfig());
-            // The card type is read from this object after the key is set, so it depends on what
-            // the initializer supplies.
+            // The card type is read from this object after the key is set and its data is loaded.
             data.primaryKeyValue = (int)customerID;
+            dbWrapperCustomer.GetCustomerEntryData(ref data);
+            dbWrapperSystem.GetSystemEntryData(ref data);
             entry.cardtype = data.cardtype;
             entry.cardtypeName = dbWrapperSystem.GetCardtypeName(data.cardtype);
             entry.cardtypeVer = dbWrapperSystem.GetCardtypeVersion(data.cardtype);

@@ -40,6 +40,10 @@ namespace ID_Office_360.Tests
             var byCardType = Filter(db, new DbFilterElement { isProtocolFilter = true, customerColumn = new CustomerField { name = RequiredCustomerFields.cardType.ToString() }, filterType = DbFilterElementType.OTHER, condition = DbFilterCondition.VALUE, protocolValue = card.cardTypeId });
             Assert.Equal(3, byCardType.Count);
             Assert.Equal(2, db.SearchProtocolDetails(0, customer.primaryKeyValue, frmMainApp.GetSysConfig().activeTableID).Count);
+
+            // An entry logged by the card holder's ID alone, as a delete logs it, carries its card type.
+            ProtocolWrapper.CreateProtocolEntry(UserAction.DELETE, ProtocolDesc.None, customer.primaryKeyValue);
+            Assert.Equal(card.cardTypeId, Wait(db, 5).First().cardtype);
         }
 
         [Fact]
