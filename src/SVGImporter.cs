@@ -20,14 +20,14 @@ namespace ID_Office_360
 
             processNodes(svg.Descendants(), new SvgColourServer(color));
 
-            return svg.Draw(height, width);
+            return svg.Draw(width, height);
         }
 
         public static System.Drawing.Bitmap GetOrigImage(byte[] img, int height = 0, int width = 0)
         {
             var svg = SvgDocument.Open<SvgDocument>(new MemoryStream(img));
 
-            return svg.Draw(height, width);
+            return svg.Draw(width, height);
         }
 
         /// <summary>
