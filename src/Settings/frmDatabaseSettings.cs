@@ -564,7 +564,7 @@ namespace ID_Office_360.src.Settings
 
                 if (cbFileTable.Items.Count > 0)
                 {
-                    if (string.IsNullOrEmpty(cbFileTable.SelectedItem.ToString()))
+                    if (string.IsNullOrEmpty(cbFileTable.SelectedItem?.ToString()))
                     {
                         MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.EmptyVals));
                         return;
@@ -641,7 +641,7 @@ namespace ID_Office_360.src.Settings
             }
             if (cbTableCust.Items.Count > 0)
             {
-                if (string.IsNullOrEmpty(cbTableCust.SelectedItem.ToString()))
+                if (string.IsNullOrEmpty(cbTableCust.SelectedItem?.ToString()))
                 {
                     MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.EmptyVals));
                     return;
@@ -988,7 +988,16 @@ namespace ID_Office_360.src.Settings
             }
             // Yes cancels this close and runs the save, which either ends the process or shows a
             // validation message and leaves the dialog open. No closes without saving.
-            if (SettingsChanged())
+            bool changed;
+            try
+            {
+                changed = SettingsChanged();
+            }
+            catch (Exception)
+            {
+                changed = true;
+            }
+            if (changed)
             {
                 if (MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.Msg_SaveSettings), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
