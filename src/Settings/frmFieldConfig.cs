@@ -122,6 +122,11 @@ namespace ID_Office_360.src.Settings
         {
             // This runs on the UI thread. Grid and control work belongs here, not in
             // InitWorker_DoWork.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                btnSave.Enabled = false;
+            }
             InitGDV();
             main.Notify_Dialog(this);
         }
@@ -372,6 +377,14 @@ namespace ID_Office_360.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
+            var errors = e.Result as List<string>;
+            if (errors != null && errors.Count > 0)
+                MessageBox.Show(string.Join(Environment.NewLine, errors));
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -388,6 +401,7 @@ namespace ID_Office_360.src.Settings
             var cols = (List<UpdateColumnSTRUCT>)((List<object>)e.Argument)[0];
 
             var upCols = new List<ColumnConfiguration>();
+            var errors = new List<string>();
 
             foreach (var col in cols)
             {
@@ -407,7 +421,7 @@ namespace ID_Office_360.src.Settings
                         col.col.configuration.name = col.newName;
                         upCols.Add(col.col.configuration);
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { errors.Add(ex.Message); }
                     continue;
                 }
                 // The name is reset to the current database name. It changes to the new name only
@@ -427,7 +441,7 @@ namespace ID_Office_360.src.Settings
                             col.col.configuration.name = col.newName;
                         }
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { errors.Add(ex.Message); }
                 }
 
                 upCols.Add(col.col.configuration);
@@ -437,6 +451,7 @@ namespace ID_Office_360.src.Settings
             dbWrapper.SaveColumnConfigurations(upCols);
             cDBwrapper.Disconnect();
             dbWrapper.Disconnect();
+            e.Result = errors;
         }
 
         private void dgvFields_SelectionChanged(object sender, EventArgs e)
@@ -541,7 +556,7 @@ namespace ID_Office_360.src.Settings
                             var selected = dgvFields.SelectedRows[0].Index;
                             dgvFields.Rows.RemoveAt(selected);
                         }
-                        catch (Exception) { }
+                        catch (Exception ex) { MessageBox.Show(ex.Message); }
                     }
                 }
 
