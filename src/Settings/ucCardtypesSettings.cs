@@ -91,8 +91,9 @@ namespace ID_Office_360.src.Settings {
                 cbCardtypes.InitCombobox(cardtypeName, 0);
                 cbUseStandardCardtype.Checked = false;
             }
-            // Preselects the cardId column as the auto-number field.
-            ucDbField.InitCombobox(dbCols, RequiredCustomerFields.cardId.ToString());
+            // Preselects the stored auto-number column, or the cardId column when none is stored.
+            string autoNumCol = frmMainApp.GetSysConfig().autoNumCol;
+            ucDbField.InitCombobox(dbCols, string.IsNullOrEmpty(autoNumCol) ? RequiredCustomerFields.cardId.ToString() : autoNumCol);
 
             ucFrom.SetText(frmMainApp.GetSysConfig().autoNumFrom+"");
             ucTo.SetText(frmMainApp.GetSysConfig().autoNumTo+"");
@@ -156,6 +157,11 @@ namespace ID_Office_360.src.Settings {
         }
         private void btnSave_Click(object sender, EventArgs e) {
             SystemConfiguration cfg = frmMainApp.GetSysConfig();
+            if (!int.TryParse(ucFrom.GetText(), out int numFrom) || !int.TryParse(ucTo.GetText(), out int numTo)) {
+                MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.EmptyVals));
+                ucFrom.Focus();
+                return;
+            }
             cfg.useCategory = chbUseCat.Checked;
             cfg.useDefaultCardtype = cbUseStandardCardtype.Checked;
             // Stays 0 when no default is used or when the chosen name matches no card type.
@@ -177,9 +183,9 @@ namespace ID_Office_360.src.Settings {
             cfg.defaultCardtypeId = cardTypeId;
             cfg.globalAutoNum = swAutoNum.Checked;
             cfg.autoNumCol = ucDbField.GetText();
-            // Convert.ToInt32 throws on text that is not a whole number or is out of Int32 range.
-            cfg.autoNumFrom = Convert.ToInt32(ucFrom.GetText());
-            cfg.autoNumTo = Convert.ToInt32(ucTo.GetText());
+            // The range values were parsed before any setting was changed.
+            cfg.autoNumFrom = numFrom;
+            cfg.autoNumTo = numTo;
             // If no trigger button is checked, autoNumTrigger keeps its previous value.
             if (rbInsert.Checked) {
                 cfg.autoNumTrigger = AutoNumTrigger.INSERT;
@@ -199,8 +205,11 @@ namespace ID_Office_360.src.Settings {
         }
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            // Both paths in Save_DoWork set a bool Result. If DoWork throws, reading Result
-            // rethrows that error here.
+            // Both paths in Save_DoWork set a bool Result.
+            if (e.Error != null) {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             if (!((bool)e.Result)) {
                 MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.Err_NumRangeConflict));
                 return;
