@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using ID_Office_360.src.Configuration;
 using ID_Office_360.src.CustomElements;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.Settings;
@@ -40,6 +41,7 @@ namespace ID_Office_360.Tests
                 var field = Ui.Find<ucCombobox>(settings, "ucDbField");
                 Ui.WaitFor(() => field.GetText() != "");
                 Ui.Find<CheckBox>(settings, "chbAllowDuplicates").Checked = true;
+                Ui.Find<CheckBox>(settings, "chbEthernet").Checked = true;
                 ((Button)settings.Controls.Find("button1", true).First(b => b.Parent.Parent.Parent == settings)).PerformClick();
                 Ui.WaitFor(() => settings.IsDisposed || !settings.Visible);
                 closer.Stop();
@@ -47,6 +49,7 @@ namespace ID_Office_360.Tests
 
             Assert.Equal(0, dialogs);
             Assert.True(db.GetSystemConfiguration().allowDuplicates);
+            Assert.Equal(1, new HardwareConfig().GetHardwareSettings().isEthernetPrinter);
             Properties.Settings.Default.Reload();
             Assert.Equal("DE", Properties.Settings.Default.ApplicationLanguage);
         }

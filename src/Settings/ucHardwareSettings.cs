@@ -147,6 +147,7 @@ namespace ID_Office_360.src.Settings
             HardwareSettings hs = new HardwareSettings();
             hs.printerName = this.cbPrinterNames.GetText();
             hs.printerType = selectedtype;
+            hs.isEthernetPrinter = this.chbEthernet.Checked ? 1 : 0;
             hs.encoderName = this.cbEncoderNames.GetText();
             hs.encoderComport = this.cbEncoderComPorts.GetText();
             SystemConfiguration systemConfiguration = frmMainApp.GetSysConfig();
