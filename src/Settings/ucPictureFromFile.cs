@@ -168,6 +168,11 @@ namespace ID_Office_360.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             //Notify settings form that the picture config was saved
             master.PictureConfSaved();
         }
