@@ -170,6 +170,11 @@ namespace ID_Office_360.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             frmMainApp.SettingsChanged(UserAction.SYSTEM_SETTINGS, false);
             this.inEdit = false;
             master.SystemSaved();
