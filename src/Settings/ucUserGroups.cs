@@ -378,6 +378,12 @@ namespace ID_Office_360.src.Settings
 
         private void Save_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                withErrors = true;
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             // uGroups was reloaded by the worker. The row matching selectedId is reselected, which
             // after an insert is the new group.
             InitDGV();
@@ -431,6 +437,7 @@ namespace ID_Office_360.src.Settings
                 {
                     withErrors = true;
                     MessageBox.Show(LocaleWrapper.GetMsg(localeComponent.NameAlreadyInUse));
+                    InitGroups();
                     return;
                 }
 
@@ -446,6 +453,10 @@ namespace ID_Office_360.src.Settings
 
         private void dgvUserGroup_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (dgvUserGroup.SelectedRows.Count == 0)
+            {
+                return;
+            }
             // The click has already moved the selection, so this is the group the user clicked,
             // not the one being edited.
             int currId = ((IDO360_UserGroup)(dgvUserGroup.SelectedRows[0].Tag)).roleId;
@@ -468,11 +479,16 @@ namespace ID_Office_360.src.Settings
                     }
                     selectedId = currId;
                     DisplayGroupSettings();
+                    btnEdit.Enabled = true;
+                    btnDelete.Enabled = true;
+                    btnAddNew.Enabled = true;
 
                 }
                 else
                 {
                     btnEdit.Enabled = true;
+                    btnDelete.Enabled = true;
+                    btnAddNew.Enabled = true;
                     DisplayGroupSettings();
                 }
             }
@@ -532,6 +548,10 @@ namespace ID_Office_360.src.Settings
 
         private void btnDeleteUser_Click(object sender, EventArgs e)
         {
+            if (dgvUserGroup.SelectedRows.Count == 0)
+            {
+                return;
+            }
             IDO360_UserGroup ugroup = (IDO360_UserGroup)dgvUserGroup.SelectedRows[0].Tag;
 
             System.ComponentModel.BackgroundWorker deleteWorker = new System.ComponentModel.BackgroundWorker();
@@ -546,6 +566,11 @@ namespace ID_Office_360.src.Settings
         /// </summary>
         private void DeleteWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             if (e.Result is string)
             {
                 string retVal = (e.Result as string);
