@@ -718,6 +718,12 @@ namespace ID_Office_360.src.Settings
 
         private void SaveUser_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
+
             // False comes only from the name checks, which is why it is reported as a duplicate
             // name. selectedUser keeps the entered values, so the next save retries the same
             // insert or update.
@@ -842,6 +848,18 @@ namespace ID_Office_360.src.Settings
                 {
                     btnEdit.Enabled = true;
                     selectedUser = (IDO360_User)dgvUserList.SelectedRows[0].Tag;
+                    int clickedId = selectedUser.userId;
+                    InitUsers();
+                    InitDGV();
+                    foreach (DataGridViewRow row in dgvUserList.Rows)
+                    {
+                        if (((IDO360_User)row.Tag).userId == clickedId)
+                        {
+                            row.Selected = true;
+                            selectedUser = (IDO360_User)row.Tag;
+                            break;
+                        }
+                    }
                     DisplayUserSettings();
                 }
             }
