@@ -58,14 +58,16 @@ namespace ID_Office_360
 
             try
             {
-                // These 5-second timeouts are set on the shared binding and are not restored.
-                // Every later call from this instance inherits them instead of the 5-minute values
-                // set in the constructor.
-                binding.CloseTimeout = TimeSpan.FromSeconds(5);
-                binding.OpenTimeout = TimeSpan.FromSeconds(5);
-                binding.ReceiveTimeout = TimeSpan.FromSeconds(5);
-                binding.SendTimeout = TimeSpan.FromSeconds(5);
-                client = new UniC10WcfServiceClient(binding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
+                // These 5-second timeouts are set on a separate test binding, so later calls from
+                // this instance keep the 5-minute values set in the constructor.
+                var testBinding = new System.ServiceModel.BasicHttpBinding();
+                testBinding.MaxReceivedMessageSize = binding.MaxReceivedMessageSize;
+                testBinding.ReaderQuotas.MaxStringContentLength = binding.ReaderQuotas.MaxStringContentLength;
+                testBinding.CloseTimeout = TimeSpan.FromSeconds(5);
+                testBinding.OpenTimeout = TimeSpan.FromSeconds(5);
+                testBinding.ReceiveTimeout = TimeSpan.FromSeconds(5);
+                testBinding.SendTimeout = TimeSpan.FromSeconds(5);
+                client = new UniC10WcfServiceClient(testBinding, new System.ServiceModel.EndpointAddress(frmMainApp.GetSysConfig().unic10Webservice));
                 // Any completed round trip counts as success. The returned user is ignored, so a
                 // missing "admin" user still passes the test as long as no exception is thrown.
                 Call(() => client.GetUser("admin"));
@@ -285,6 +287,7 @@ namespace ID_Office_360
         public int GetCodingBatchId(uint selectedCommission, uint SelectedCommVersion, List<uint> commissionVersions, string batchName, List<uint> commissionIDs)
         {
             int codingBatchId = 0;
+            bool lookupFailed = false;
 
             List<ProtocolSelection> protocolSelection = new List<ProtocolSelection>();
             try
@@ -304,6 +307,7 @@ namespace ID_Office_360
             catch (Exception)
             {
                 client?.Abort();
+                lookupFailed = true;
             }
             //list needs to be ordered by newest entries (descending)
             if (protocolSelection.Count > 0)
@@ -320,7 +324,7 @@ namespace ID_Office_360
                 }
             }
             //create new protokoll
-            if (codingBatchId == 0)
+            if (codingBatchId == 0 && !lookupFailed)
             {
                 try
                 {
