@@ -432,11 +432,18 @@ namespace ID_Office_360
         }
 
         /// <summary>
-        /// Closes the dialog whether the file was written or not. Write errors are swallowed in the
-        /// worker.
+        /// Closes the dialog when the file was written. A write error is shown and the dialog stays
+        /// open.
         /// </summary>
         private void ExportWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                progressBar1.Value = 0;
+                btnExport.Enabled = true;
+                return;
+            }
             Close();
         }
 
@@ -541,14 +548,14 @@ namespace ID_Office_360
                 }
                 try
                 {
-                    // Any write failure is silently dropped. The dialog still closes in the
-                    // completion handler.
+                    // Any write failure is passed on to the completion handler, which reports it
+                    // and keeps the dialog open.
                     System.IO.File.WriteAllText(text, text3);
                     return;
                 }
                 catch (Exception)
                 {
-                    return;
+                    throw;
                 }
             }
             List<List<ProtocolData>> list5 = new List<List<ProtocolData>>();
@@ -619,6 +626,7 @@ namespace ID_Office_360
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
