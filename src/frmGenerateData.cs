@@ -437,6 +437,7 @@ namespace ID_Office_360
                                             filler = m[1].Split(' ')[1].Replace("]", "");
                                         }
                                         string padPrefix = "";
+                                        match = "";
 
                                         bool bFound = false;
                                         foreach (SystemDBData systemData in newData.systemDataList)
