@@ -252,9 +252,14 @@ namespace ID_Office_360
                     {
                         ENCODER.Connect(es, false);
 
-                        ENCODER.PrepareEncodingInit(CodingData, this.Handle, ref dataToLog, ref serNoFirst, ref needFeedForEncoding);
-
-                        ENCODER.DisconnectReader();
+                        try
+                        {
+                            ENCODER.PrepareEncodingInit(CodingData, this.Handle, ref dataToLog, ref serNoFirst, ref needFeedForEncoding);
+                        }
+                        finally
+                        {
+                            ENCODER.DisconnectReader();
+                        }
                     }
                     catch (Exception e)
                     {
