@@ -203,6 +203,11 @@ namespace ID_Office_360
 
         private void loginWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             switch ((int)e.Result)
             {
                 case 0:
