@@ -777,7 +777,7 @@ namespace ID_Office_360.src.Database
                 colStmt = colStmt.Remove(colStmt.Length - 1, 1);
             }
 
-            var selectStmt = "SELECT " + colStmt +
+            var selectStmt = "SELECT " + (string.IsNullOrEmpty(colStmt) ? "" : colStmt + ",") + "[" + customerData[0].primaryKeyColumn + "]" +
                 " FROM [" + customerData[0].customerTable + "] WHERE " +
                 "[" + customerData[0].primaryKeyColumn + "] IN (" + idStmt + ");";
 
@@ -787,9 +787,19 @@ namespace ID_Office_360.src.Database
 
                 for (int i = 0; i < customerEntries.Count; i++)
                 {
-                    for (int j = 0; j < customerData[i].customerDataList.Count; j++)
+                    int keyIndex = customerEntries[i].Count - 1;
+                    string key = string.Format("{0}", customerEntries[i][keyIndex]);
+                    foreach (CCustomerData entry in customerData)
                     {
-                        customerData[i].customerDataList[j].value = customerEntries[i][j];
+                        if (string.Format("{0}", entry.primaryKeyValue) != key)
+                        {
+                            continue;
+                        }
+
+                        for (int j = 0; j < entry.customerDataList.Count && j < keyIndex; j++)
+                        {
+                            entry.customerDataList[j].value = customerEntries[i][j];
+                        }
                     }
                 }
             }
