@@ -44,11 +44,11 @@ namespace ID_Office_360
             switch (frmMainApp.softwareBrand.brand)
             {
                 case BRAND.TORRINIA:
-                    this.pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.IDOS_Logo, 400, 0);
+                    this.pnLogoContainer.BackgroundImage = SVGImporter.GetOrigImage(Resources.IDOS_Logo, 400, 0);
                     break;
 
                 case BRAND.QUANEDEX:
-                    this.pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.Pridento, 400, 0);
+                    this.pnLogoContainer.BackgroundImage = SVGImporter.GetOrigImage(Resources.Pridento, 400, 0);
                     break;
             }
             this.pnLogo.Visible = true;
@@ -90,10 +90,10 @@ namespace ID_Office_360
             switch (frmMainApp.softwareBrand.brand)
             {
                 case BRAND.TORRINIA:
-                    this.pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.IDOS_Logo, 400, 0);
+                    this.pnLogoContainer.BackgroundImage = SVGImporter.GetOrigImage(Resources.IDOS_Logo, 400, 0);
                     break;
                 case BRAND.QUANEDEX:
-                    this.pnLogoContainer.BackgroundImage = (Image)SVGImporter.GetOrigImage(Resources.Pridento, 400, 0);
+                    this.pnLogoContainer.BackgroundImage = SVGImporter.GetOrigImage(Resources.Pridento, 400, 0);
                     break;
             }
             this.LoadLogin();

@@ -87,15 +87,15 @@ namespace ID_Office_360.src.Cardtypes
             btnShowData.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Data_plural);
             btnShowLog.Text = "  " + LocaleWrapper.GetMsg(localeComponent.Txt_History);
 
-            btnGoBack.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.prevpage_icon, ColorCodes.Black, 20);
-            btnSave.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.save_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
-            btnSetDefault.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.tick_inside_circle, ColorCodes.Black, 18);
-            btnAddNew.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.add_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
-            btnDelete.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.delete_forever_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
-            btnCopy.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.content_copy_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
-            btnEdit.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.edit_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
-            btnShowLog.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.history_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
-            btnShowData.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.list_button_with_3_elements, ColorCodes.Black, 20);
+            btnGoBack.Image = SVGImporter.GetBitmap(Properties.Resources.prevpage_icon, ColorCodes.Black, 20);
+            btnSave.Image = SVGImporter.GetBitmap(Properties.Resources.save_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
+            btnSetDefault.Image = SVGImporter.GetBitmap(Properties.Resources.tick_inside_circle, ColorCodes.Black, 18);
+            btnAddNew.Image = SVGImporter.GetBitmap(Properties.Resources.add_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
+            btnDelete.Image = SVGImporter.GetBitmap(Properties.Resources.delete_forever_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
+            btnCopy.Image = SVGImporter.GetBitmap(Properties.Resources.content_copy_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
+            btnEdit.Image = SVGImporter.GetBitmap(Properties.Resources.edit_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
+            btnShowLog.Image = SVGImporter.GetBitmap(Properties.Resources.history_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
+            btnShowData.Image = SVGImporter.GetBitmap(Properties.Resources.list_button_with_3_elements, ColorCodes.Black, 20);
 
             btnShowData.Font = LocaleWrapper.GetButtonFont();
 
@@ -551,31 +551,31 @@ namespace ID_Office_360.src.Cardtypes
             switch ((sender as Button).Name)
             {
                 case "btnGoBack":
-                    this.btnGoBack.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.prevpage_icon, ColorCodes.Primary, 20);
+                    this.btnGoBack.Image = SVGImporter.GetBitmap(Properties.Resources.prevpage_icon, ColorCodes.Primary, 20);
                     break;
                 case "btnSave":
-                    this.btnSave.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.save_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
+                    this.btnSave.Image = SVGImporter.GetBitmap(Properties.Resources.save_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
                     break;
                 case "btnSetDefault":
-                    this.btnSetDefault.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.tick_inside_circle, ColorCodes.Primary, 18);
+                    this.btnSetDefault.Image = SVGImporter.GetBitmap(Properties.Resources.tick_inside_circle, ColorCodes.Primary, 18);
                     break;
                 case "btnAddNew":
-                    this.btnAddNew.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.add_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 22);
+                    this.btnAddNew.Image = SVGImporter.GetBitmap(Properties.Resources.add_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 22);
                     break;
                 case "btnDelete":
-                    this.btnDelete.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.delete_forever_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
+                    this.btnDelete.Image = SVGImporter.GetBitmap(Properties.Resources.delete_forever_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
                     break;
                 case "btnCopy":
-                    this.btnCopy.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.content_copy_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
+                    this.btnCopy.Image = SVGImporter.GetBitmap(Properties.Resources.content_copy_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
                     break;
                 case "btnEdit":
-                    this.btnEdit.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.edit_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
+                    this.btnEdit.Image = SVGImporter.GetBitmap(Properties.Resources.edit_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
                     break;
                 case "btnShowLog":
-                    this.btnShowLog.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.history_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 22);
+                    this.btnShowLog.Image = SVGImporter.GetBitmap(Properties.Resources.history_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 22);
                     break;
                 case "btnShowData":
-                    this.btnShowData.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.list_button_with_3_elements, ColorCodes.Primary, 20);
+                    this.btnShowData.Image = SVGImporter.GetBitmap(Properties.Resources.list_button_with_3_elements, ColorCodes.Primary, 20);
                     break;
             }
         }
@@ -589,31 +589,31 @@ namespace ID_Office_360.src.Cardtypes
             switch ((sender as Button).Name)
             {
                 case "btnGoBack":
-                    this.btnGoBack.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.prevpage_icon, ColorCodes.Primary, 20);
+                    this.btnGoBack.Image = SVGImporter.GetBitmap(Properties.Resources.prevpage_icon, ColorCodes.Primary, 20);
                     break;
                 case "btnSave":
-                    this.btnSave.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.save_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
+                    this.btnSave.Image = SVGImporter.GetBitmap(Properties.Resources.save_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
                     break;
                 case "btnSetDefault":
-                    this.btnSetDefault.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.tick_inside_circle, ColorCodes.Primary, 18);
+                    this.btnSetDefault.Image = SVGImporter.GetBitmap(Properties.Resources.tick_inside_circle, ColorCodes.Primary, 18);
                     break;
                 case "btnAddNew":
-                    this.btnAddNew.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.add_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 22);
+                    this.btnAddNew.Image = SVGImporter.GetBitmap(Properties.Resources.add_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 22);
                     break;
                 case "btnDelete":
-                    this.btnDelete.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.delete_forever_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
+                    this.btnDelete.Image = SVGImporter.GetBitmap(Properties.Resources.delete_forever_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
                     break;
                 case "btnCopy":
-                    this.btnCopy.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.content_copy_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
+                    this.btnCopy.Image = SVGImporter.GetBitmap(Properties.Resources.content_copy_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
                     break;
                 case "btnEdit":
-                    this.btnEdit.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.edit_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
+                    this.btnEdit.Image = SVGImporter.GetBitmap(Properties.Resources.edit_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 20);
                     break;
                 case "btnShowLog":
-                    this.btnShowLog.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.history_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 22);
+                    this.btnShowLog.Image = SVGImporter.GetBitmap(Properties.Resources.history_FILL0_wght400_GRAD0_opsz48, ColorCodes.Primary, 22);
                     break;
                 case "btnShowData":
-                    this.btnShowData.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.list_button_with_3_elements, ColorCodes.Primary, 20);
+                    this.btnShowData.Image = SVGImporter.GetBitmap(Properties.Resources.list_button_with_3_elements, ColorCodes.Primary, 20);
                     break;
             }
         }
@@ -627,31 +627,31 @@ namespace ID_Office_360.src.Cardtypes
             switch ((sender as Button).Name)
             {
                 case "btnGoBack":
-                    this.btnGoBack.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.prevpage_icon, ColorCodes.Black, 20);
+                    this.btnGoBack.Image = SVGImporter.GetBitmap(Properties.Resources.prevpage_icon, ColorCodes.Black, 20);
                     break;
                 case "btnSave":
-                    this.btnSave.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.save_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
+                    this.btnSave.Image = SVGImporter.GetBitmap(Properties.Resources.save_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
                     break;
                 case "btnSetDefault":
-                    this.btnSetDefault.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.tick_inside_circle, ColorCodes.Black, 18);
+                    this.btnSetDefault.Image = SVGImporter.GetBitmap(Properties.Resources.tick_inside_circle, ColorCodes.Black, 18);
                     break;
                 case "btnAddNew":
-                    this.btnAddNew.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.add_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
+                    this.btnAddNew.Image = SVGImporter.GetBitmap(Properties.Resources.add_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
                     break;
                 case "btnDelete":
-                    this.btnDelete.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.delete_forever_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
+                    this.btnDelete.Image = SVGImporter.GetBitmap(Properties.Resources.delete_forever_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
                     break;
                 case "btnCopy":
-                    this.btnCopy.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.content_copy_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
+                    this.btnCopy.Image = SVGImporter.GetBitmap(Properties.Resources.content_copy_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
                     break;
                 case "btnEdit":
-                    this.btnEdit.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.edit_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
+                    this.btnEdit.Image = SVGImporter.GetBitmap(Properties.Resources.edit_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 20);
                     break;
                 case "btnShowLog":
-                    this.btnShowLog.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.history_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
+                    this.btnShowLog.Image = SVGImporter.GetBitmap(Properties.Resources.history_FILL0_wght400_GRAD0_opsz48, ColorCodes.Black, 22);
                     break;
                 case "btnShowData":
-                    this.btnShowData.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.list_button_with_3_elements, ColorCodes.Black, 20);
+                    this.btnShowData.Image = SVGImporter.GetBitmap(Properties.Resources.list_button_with_3_elements, ColorCodes.Black, 20);
                     break;
             }
         }

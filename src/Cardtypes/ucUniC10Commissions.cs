@@ -102,7 +102,7 @@ namespace ID_Office_360.src.Cardtypes
                 dbFields.Add(cF.name);
             }
 
-            pnCbContainer.BackgroundImage = (Image)SVGImporter.GetBitmap(Properties.Resources.rechteck_wide, ColorCodes.Medium_Emphasis, 0, 0);
+            pnCbContainer.BackgroundImage = SVGImporter.GetBitmap(Properties.Resources.rechteck_wide, ColorCodes.Medium_Emphasis, 0, 0);
 
             transponders = ENCODER.GetTransponderInfos();
             tbLinkedCommissions.SetHint("");
@@ -173,12 +173,12 @@ namespace ID_Office_360.src.Cardtypes
 
         private void cbSelection_Leave(object sender, EventArgs e)
         {
-            pnCbContainer.BackgroundImage = (Image)SVGImporter.GetBitmap(Properties.Resources.rechteck_wide, Color.LightGray, 0, 0);
+            pnCbContainer.BackgroundImage = SVGImporter.GetBitmap(Properties.Resources.rechteck_wide, Color.LightGray, 0, 0);
         }
 
         private void cbSelection_Enter(object sender, EventArgs e)
         {
-            pnCbContainer.BackgroundImage = (Image)SVGImporter.GetBitmap(Properties.Resources.rechteck_wide, ColorCodes.Primary, 0, 0);
+            pnCbContainer.BackgroundImage = SVGImporter.GetBitmap(Properties.Resources.rechteck_wide, ColorCodes.Primary, 0, 0);
         }
 
         private void cbSelection_SelectedIndexChanged(object sender, EventArgs e)

@@ -572,7 +572,7 @@ namespace ID_Office_360.src.CustomerData
         {
             // The placeholder icon replaces the photo, and the stored bytes are cleared. The
             // DoWork fallback then yields null.
-            pbCustomerPicture.Image = (Image)SVGImporter.GetBitmap(Properties.Resources.person_FILL1_wght400_GRAD0_opsz48, Colors.ColorCodes.Black, pbCustomerPicture.Height, 0);
+            pbCustomerPicture.Image = SVGImporter.GetBitmap(Properties.Resources.person_FILL1_wght400_GRAD0_opsz48, Colors.ColorCodes.Black, pbCustomerPicture.Height, 0);
             currentImgBytes = null;
 
             btnDeletePhoto.Enabled = false;
