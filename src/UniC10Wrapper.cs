@@ -37,10 +37,9 @@ namespace ID_Office_360
         public UniC10Wrapper()
         {
             binding = new System.ServiceModel.BasicHttpBinding();
-            // The value 2147483647 equals int.MaxValue, the largest message size the binding
-            // accepts. It lets large protocol and selection lists be received without a quota
-            // fault.
-            binding.MaxReceivedMessageSize = 2147483647;
+            // int.MaxValue is the largest message size the binding accepts. It lets large
+            // protocol and selection lists be received without a quota fault.
+            binding.MaxReceivedMessageSize = int.MaxValue;
             binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
             binding.CloseTimeout = TimeSpan.FromMinutes(5);
             binding.OpenTimeout = TimeSpan.FromSeconds(30);

@@ -118,8 +118,8 @@ namespace ID_Office_360.src.Settings
                     try
                     {
                         BasicHttpBinding binding = new BasicHttpBinding();
-                        binding.MaxReceivedMessageSize = 2147483647;
-                        binding.ReaderQuotas.MaxStringContentLength = 2147483647;
+                        binding.MaxReceivedMessageSize = int.MaxValue;
+                        binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
 
                         binding.CloseTimeout = new TimeSpan(0, 5, 0);
 
@@ -220,8 +220,8 @@ namespace ID_Office_360.src.Settings
                     try
                     {
                         BasicHttpBinding binding = new BasicHttpBinding();
-                        binding.MaxReceivedMessageSize = 2147483647;
-                        binding.ReaderQuotas.MaxStringContentLength = 2147483647;
+                        binding.MaxReceivedMessageSize = int.MaxValue;
+                        binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
 
                         binding.CloseTimeout = new TimeSpan(0, 5, 0);
 
@@ -298,8 +298,8 @@ namespace ID_Office_360.src.Settings
                 try
                 {
                     BasicHttpBinding binding = new BasicHttpBinding();
-                    binding.MaxReceivedMessageSize = 2147483647;
-                    binding.ReaderQuotas.MaxStringContentLength = 2147483647;
+                    binding.MaxReceivedMessageSize = int.MaxValue;
+                    binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
 
                     binding.CloseTimeout = new TimeSpan(0, 5, 0);
 
