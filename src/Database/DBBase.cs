@@ -49,6 +49,31 @@ namespace ID_Office_360.src.Database
 
         #region Common members
 
+        /// <summary>
+        /// Fills each entry's customer values from the selected row whose last column, the primary
+        /// key, holds that entry's key; the rows of an IN (...) query come in no fixed order.
+        /// </summary>
+        protected static void SetCustomerValuesByKey(List<List<object>> rows, List<CCustomerData> customerData)
+        {
+            foreach (List<object> row in rows)
+            {
+                int keyIndex = row.Count - 1;
+                string key = string.Format("{0}", row[keyIndex]);
+                foreach (CCustomerData entry in customerData)
+                {
+                    if (string.Format("{0}", entry.primaryKeyValue) != key)
+                    {
+                        continue;
+                    }
+
+                    for (int j = 0; j < entry.customerDataList.Count && j < keyIndex; j++)
+                    {
+                        entry.customerDataList[j].value = row[j];
+                    }
+                }
+            }
+        }
+
         public DB_TYPE GetDbType()
         {
             return databaseConfiguration.dbType;

@@ -785,23 +785,7 @@ namespace ID_Office_360.src.Database
             {
                 var customerEntries = Select(selectStmt);
 
-                for (int i = 0; i < customerEntries.Count; i++)
-                {
-                    int keyIndex = customerEntries[i].Count - 1;
-                    string key = string.Format("{0}", customerEntries[i][keyIndex]);
-                    foreach (CCustomerData entry in customerData)
-                    {
-                        if (string.Format("{0}", entry.primaryKeyValue) != key)
-                        {
-                            continue;
-                        }
-
-                        for (int j = 0; j < entry.customerDataList.Count && j < keyIndex; j++)
-                        {
-                            entry.customerDataList[j].value = customerEntries[i][j];
-                        }
-                    }
-                }
+                SetCustomerValuesByKey(customerEntries, customerData);
             }
             catch (Exception ex)
             {

@@ -941,23 +941,7 @@ namespace ID_Office_360.src.Database
             try
             {
                 var result = Select(selectQuery);
-                for (int resultsIndex = 0; resultsIndex < result.Count; resultsIndex++)
-                {
-                    int keyIndex = result[resultsIndex].Count - 1;
-                    string key = string.Format("{0}", result[resultsIndex][keyIndex]);
-                    for (int entryIndex = 0; entryIndex < customerData.Count; entryIndex++)
-                    {
-                        if (string.Format("{0}", customerData[entryIndex].primaryKeyValue) != key)
-                        {
-                            continue;
-                        }
-
-                        for (int valueIndex = 0; valueIndex < customerData[entryIndex].customerDataList.Count && valueIndex < keyIndex; valueIndex++)
-                        {
-                            customerData[entryIndex].customerDataList[valueIndex].value = result[resultsIndex][valueIndex];
-                        }
-                    }
-                }
+                SetCustomerValuesByKey(result, customerData);
             }
             catch (Exception e)
             {
