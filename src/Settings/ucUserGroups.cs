@@ -479,18 +479,16 @@ namespace ID_Office_360.src.Settings
                     }
                     selectedId = currId;
                     DisplayGroupSettings();
-                    btnEdit.Enabled = true;
-                    btnDelete.Enabled = true;
-                    btnAddNew.Enabled = true;
 
                 }
                 else
                 {
-                    btnEdit.Enabled = true;
-                    btnDelete.Enabled = true;
-                    btnAddNew.Enabled = true;
                     DisplayGroupSettings();
                 }
+                // DisplayGroupSettings only disables the panel; the toolbar comes back either way.
+                btnEdit.Enabled = true;
+                btnDelete.Enabled = true;
+                btnAddNew.Enabled = true;
             }
             else
             {
