@@ -44,6 +44,12 @@ namespace ID_Office_360.Tests
             // An entry logged by the card holder's ID alone, as a delete logs it, carries its card type.
             ProtocolWrapper.CreateProtocolEntry(UserAction.DELETE, ProtocolDesc.None, customer.primaryKeyValue);
             Assert.Equal(card.cardTypeId, Wait(db, 5).First().cardtype);
+
+            // A user's entry keeps the user name as free text, in the list and read alone.
+            ProtocolWrapper.CreateProtocolEntry(UserAction.USER_CREATE, ProtocolDesc.User_Settings, "bea");
+            var user = Wait(db, 6).First();
+            Assert.Equal("bea", user.additionalDesc);
+            Assert.Equal("bea", db.GetProtocolEntry(user.entryId).additionalDesc);
         }
 
         [Fact]

@@ -359,9 +359,17 @@ namespace ID_Office_360.src.Database
 				}
 				else
 				{
-					// A description that names no ProtocolDesc member throws ArgumentException
-					// here; the list reader catches that case, but this method does not.
-					entry.desc = (ProtocolDesc)ProtocolDesc.Parse(typeof(ProtocolDesc), desc);
+					// A description that is not a ProtocolDesc name is kept as free text under
+					// User_Settings, as in the list reader.
+					try
+					{
+						entry.desc = (ProtocolDesc)ProtocolDesc.Parse(typeof(ProtocolDesc), desc);
+					}
+					catch (Exception)
+					{
+						entry.desc = ProtocolDesc.User_Settings;
+						entry.additionalDesc = desc;
+					}
 				}
 
 				entry.customerId = (Int32)row[6];
@@ -589,7 +597,15 @@ namespace ID_Office_360.src.Database
 				}
 				else
 				{
-					result.desc = (ProtocolDesc)ProtocolDesc.Parse(typeof(ProtocolDesc), desc);
+					try
+					{
+						result.desc = (ProtocolDesc)ProtocolDesc.Parse(typeof(ProtocolDesc), desc);
+					}
+					catch (Exception)
+					{
+						result.desc = ProtocolDesc.User_Settings;
+						result.additionalDesc = desc;
+					}
 				}
 				result.customerId = (Int32)response[6];
 				result.swVersion = response[7] as string;
