@@ -448,6 +448,17 @@ namespace ID_Office_360
         }
 
         /// <summary>
+        /// A value as one field of the file: one that holds the separator or a line break is put
+        /// in quotes, with its quotes doubled; any other value is written as it is.
+        /// </summary>
+        private static string CsvField(string value, string separator)
+        {
+            if (value.Contains(separator) || value.Contains("\r") || value.Contains("\n"))
+                return "\"" + value.Replace("\"", "\"\"") + "\"";
+            return value;
+        }
+
+        /// <summary>
         /// Builds the whole file as one string and writes it once at the end, overwriting an
         /// existing file. File.WriteAllText writes UTF-8 without a byte order mark.
         /// </summary>
@@ -507,7 +518,7 @@ namespace ID_Office_360
                                         text3 = text3 + "BLOB" + text2;
                                         break;
                                     }
-                                    text3 = text3 + customerData.value.ToString() + text2;
+                                    text3 = text3 + CsvField(customerData.value.ToString(), text2) + text2;
                                 }
                             }
                             if (flag)
@@ -537,7 +548,7 @@ namespace ID_Office_360
                                     text3 = text3 + "BLOB" + text2;
                                     break;
                                 }
-                                text3 = text3 + systemData.displayValue + text2;
+                                text3 = text3 + CsvField(systemData.displayValue, text2) + text2;
                             }
                             break;
                         }
@@ -586,7 +597,7 @@ namespace ID_Office_360
                                 // null value writes only the separator.
                                 if (item4[i + 1] != null)
                                 {
-                                    text3 = text3 + item4[i + 1].ToString() + text2;
+                                    text3 = text3 + CsvField(item4[i + 1].ToString(), text2) + text2;
                                 }
                                 else
                                 {
@@ -604,7 +615,7 @@ namespace ID_Office_360
                                 {
                                     if (item6.columnName.Equals(item5.name))
                                     {
-                                        text3 = text3 + item6.columnValue + text2;
+                                        text3 = text3 + CsvField(item6.columnValue ?? "", text2) + text2;
                                         flag3 = true;
                                     }
                                 }

@@ -83,7 +83,7 @@ namespace ID_Office_360.Tests
         {
             var config = TestDatabase.UseWithCustomers("export");
             frmMainApp.currentUser = new DatabaseWrapper(config.systemDBConfig).GetUser("admin");
-            var ids = new List<int> { TestDatabase.NewCustomer(config, "Meier", 0, 5, "Bernd").primaryKeyValue, TestDatabase.NewCustomer(config, "Kurz", 0, 6, "Anna").primaryKeyValue };
+            var ids = new List<int> { TestDatabase.NewCustomer(config, "Meier", 0, 5, "Bernd").primaryKeyValue, TestDatabase.NewCustomer(config, "Kurz", 0, 6, "Anna; Lena").primaryKeyValue };
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ido-export-" + System.Guid.NewGuid().ToString("N") + ".csv");
 
             Ui.Run(() =>
@@ -116,7 +116,7 @@ namespace ID_Office_360.Tests
                 answer.Stop();
             });
 
-            Assert.Equal(new[] { "firstName;lastName;", "Bernd;Meier;", "Anna;Kurz;" }, System.IO.File.ReadAllLines(file).Where(l => l.Length > 0));
+            Assert.Equal(new[] { "firstName;lastName;", "Bernd;Meier;", "\"Anna; Lena\";Kurz;" }, System.IO.File.ReadAllLines(file).Where(l => l.Length > 0));
         }
     }
 }
