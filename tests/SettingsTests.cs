@@ -22,7 +22,7 @@ namespace ID_Office_360.Tests
             Assert.False(db.GetSystemConfiguration().allowDuplicates);
 
             int dialogs = 0;
-            Ui.Run(() =>
+            void Options(System.Action<frmSettings> use) => Ui.Run(() =>
             {
                 var settings = new frmSettings();
                 settings.Show();
@@ -40,11 +40,16 @@ namespace ID_Office_360.Tests
                 // The card-type page has loaded once its field list is filled.
                 var field = Ui.Find<ucCombobox>(settings, "ucDbField");
                 Ui.WaitFor(() => field.GetText() != "");
+                use(settings);
+                Ui.WaitFor(() => settings.IsDisposed || !settings.Visible);
+                closer.Stop();
+            });
+
+            Options(settings =>
+            {
                 Ui.Find<CheckBox>(settings, "chbAllowDuplicates").Checked = true;
                 Ui.Find<CheckBox>(settings, "chbEthernet").Checked = true;
                 ((Button)settings.Controls.Find("button1", true).First(b => b.Parent.Parent.Parent == settings)).PerformClick();
-                Ui.WaitFor(() => settings.IsDisposed || !settings.Visible);
-                closer.Stop();
             });
 
             Assert.Equal(0, dialogs);
@@ -52,6 +57,14 @@ namespace ID_Office_360.Tests
             Assert.Equal(1, new HardwareConfig().GetHardwareSettings().isEthernetPrinter);
             Properties.Settings.Default.Reload();
             Assert.Equal("DE", Properties.Settings.Default.ApplicationLanguage);
+
+            // A change on the privacy page alone is asked about before the window closes.
+            Options(settings =>
+            {
+                Ui.Find<CheckBox>(settings, "chbPrivacy").Checked = true;
+                settings.Close();
+            });
+            Assert.Equal(1, dialogs);
         }
     }
 }

@@ -243,13 +243,13 @@ namespace ID_Office_360.src.Settings
 
         private void frmSettings_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Only these five pages are asked whether they are in edit; the privacy page is not
-            // part of the check.
+            // Every page of the save chain is asked whether it is in edit.
             if (
                 this.ucCardtypesSettings1.isInEdit() == true
                 || this.ucHardwareSettings1.isInEdit() == true
                 || this.ucCodingSourceSettings1.isInEdit() == true
                 || this.ucSystemSettings1.isInEdit() == true
+                || this.ucPrivacySettings1.isInEdit() == true
                 || this.ucPictureFromFile1.isInEdit() == true
                 )
             {

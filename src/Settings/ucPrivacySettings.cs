@@ -36,6 +36,14 @@ namespace ID_Office_360.src.Settings
         }
 
         /// <summary>
+        /// True while the page differs from the stored setting.
+        /// </summary>
+        public bool isInEdit()
+        {
+            return privacyActive != frmMainApp.GetSysConfig().privacyActive;
+        }
+
+        /// <summary>
         /// Stores a changed setting, then hands on to the next page of the save chain.
         /// </summary>
         public void SaveSettings()
