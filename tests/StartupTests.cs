@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using ID_Office_360.src.Configuration;
 using ID_Office_360.src.Database;
 using ID_Office_360.src.DataStructures;
 using Xunit;
@@ -36,6 +37,8 @@ namespace ID_Office_360.Tests
             TestDatabase.Use("nodb", "1");
 
             Assert.False(frmSplashScreen.StartUp((percent, text) => { }));
+            // A database that cannot be opened is not compatible either.
+            Assert.False(new DatabaseWrapper(new DBConfiguration { dbType = DB_TYPE.ACCESS, server = System.IO.Path.GetTempPath(), dbName = "nodb" }).isDBCompatible());
         }
     }
 }

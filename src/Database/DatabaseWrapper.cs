@@ -110,6 +110,7 @@ namespace ID_Office_360.src.Database
             }
             catch (Exception)
             {
+                ret = false;
             }
             finally
             {
