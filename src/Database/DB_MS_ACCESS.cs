@@ -30,6 +30,9 @@ namespace ID_Office_360.src.Database
 
         public DB_MS_ACCESS(string userName, string password) : base(userName, password)
         {
+            // Without a configuration the system database lies in the program's common folder.
+            dbFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + frmMainApp.softwareBrand.CommonDirectory;
+            dbFileName = sysDbName;
             if (!Directory.Exists(dbFolder))
             {
                 try
@@ -589,10 +592,16 @@ namespace ID_Office_360.src.Database
 
             oCmd.Parameters.Add(par1);
             oCmd.Parameters.Add(par2);
-            connect.Open();
-            oCmd.ExecuteNonQuery();
-            connect.Close();
-
+            try
+            {
+                connect.Open();
+                oCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                connect.Close();
+                this.Connect();
+            }
         }
 
         /********** END OF CARD TYPE FUNCTIONS**********/
@@ -669,15 +678,21 @@ namespace ID_Office_360.src.Database
 
             OleDbCommand oCmd = new OleDbCommand(insertStmt, connect);
             oCmd.Parameters.AddRange(parameters.ToArray());
-            connect.Open();
-            oCmd.ExecuteNonQuery();
+            try
+            {
+                connect.Open();
+                oCmd.ExecuteNonQuery();
 
-            oCmd = connect.CreateCommand();
-            oCmd.CommandText = "SELECT @@IDENTITY";
-            int id = (int)oCmd.ExecuteScalar();
-            entry.primaryKeyValue = id;
-            connect.Close();
-            this.Connect();
+                oCmd = connect.CreateCommand();
+                oCmd.CommandText = "SELECT @@IDENTITY";
+                int id = (int)oCmd.ExecuteScalar();
+                entry.primaryKeyValue = id;
+            }
+            finally
+            {
+                connect.Close();
+                this.Connect();
+            }
         }
 
         public override void UpdateCustomerEntry(CCustomerData entry)
@@ -743,11 +758,16 @@ namespace ID_Office_360.src.Database
 
             OleDbCommand oCmd = new OleDbCommand(updateStmt, connect);
             oCmd.Parameters.AddRange(parameters.ToArray());
-            connect.Open();
-            oCmd.ExecuteNonQuery();
-
-            connect.Close();
-            this.Connect();
+            try
+            {
+                connect.Open();
+                oCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                connect.Close();
+                this.Connect();
+            }
         }
 
         public override void GetCustomerEntries(ref List<CCustomerData> customerData)
@@ -894,9 +914,16 @@ namespace ID_Office_360.src.Database
             OleDbParameter par1 = new OleDbParameter("@p1", OleDbType.LongVarChar);
             par1.Value = !String.IsNullOrEmpty(insertVals) ? insertVals ?? "" : "";
             oCmd.Parameters.Add(par1);
-            connect.Open();
-            oCmd.ExecuteNonQuery();
-            connect.Close();
+            try
+            {
+                connect.Open();
+                oCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                connect.Close();
+                this.Connect();
+            }
         }
 
         public override IDO360_CardType GetCardtype(int id, bool withVer = false, int ver = 0)
